@@ -1,0 +1,11 @@
+namespace Spectrophotometer.Enums
+{
+    public enum EnumGlossCalibrationType
+    {
+        /// <summary>
+        /// Air calibration is 0 and calibration against the standard plate is 1.
+        /// </summary>
+        Air = 0,
+        Template = 1
+    }
+}

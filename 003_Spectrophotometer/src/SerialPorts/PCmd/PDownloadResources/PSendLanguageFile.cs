@@ -1,0 +1,72 @@
+using System;
+using System.Collections.Generic;
+using Spectrophotometer.CmdType;
+using Spectrophotometer.Entitys;
+using Spectrophotometer.Models.Tools;
+
+namespace Spectrophotometer.SerialPorts.PCmd.PDownloadResources
+{
+    /// <summary>
+    /// Uploads a language file in 32-byte chunks under header CA 35 and a file id.
+    /// </summary>
+    public class PSendLanguageFile : CmdBase
+    {
+        public PSendLanguageFile(DeviceInfo info) : base(info)
+        {
+            Attempt = 1;
+        }
+
+        internal override int ReceiveLength => 55;
+
+        internal override int SendLength => 55;
+
+        internal override int Timeout { get; set; } = 2000;
+
+        internal override bool Check(List<byte> buf)
+        {
+            // The reply must echo the id and the four-byte chunk index of the current frame.
+            var send = SendPackages[SendIndex];
+            return buf.Count >= ReceiveLength && buf[0] == 0xCA && buf[1] == 0x35 && buf[2] == send[2] &&
+                   buf[3] == send[3] && buf[4] == send[4] && buf[5] == send[5] && buf[6] == send[6];
+        }
+
+        internal override void Handle(byte[] buf)
+        {
+            if (SendPackages.Count == SendIndex)
+            {
+                return;
+            }
+
+            // Big-endian chunk index from bytes 3 to 6 drives the progress bar.
+            long a = ((buf[3] & 0xFF) << 24) | ((buf[4] & 0xFF) << 16) |
+                     ((buf[5] & 0xFF) << 8) | (buf[6] & 0xFF);
+            DeviceEventHandler.OnProgressBar(SendPackages.Count, a);
+        }
+
+        internal void InitPackages(int id, byte[] data)
+        {
+            CmdHelper.SubPackage(32, data, out var subpackages);
+            // The empty final chunk carries index 0xFFFFFFFF to mark the end.
+            subpackages.Add(new byte[32]);
+            for (var i = 0; i < subpackages.Count; i++)
+            {
+                var package = new byte[SendLength];
+                package[0] = 0xCA;
+                package[1] = 0x35;
+                package[2] = (byte)id;
+                var index = i == subpackages.Count - 1 ? 0xFFFFFFFFL : i;
+                package[3] = (byte)(index >> 24);
+                package[4] = (byte)(index >> 16);
+                package[5] = (byte)(index >> 8);
+                package[6] = (byte)index;
+                package[7] = 0;
+                package[8] = 0;
+                package[9] = 0;
+                // Data starts at offset 10; the frame ends with the checksum at offset 54.
+                Array.Copy(subpackages[i], 0, package, 10, subpackages[i].Length);
+                package[SendLength - 1] = CmdHelper.Sum(package);
+                SendPackages.Add(package);
+            }
+        }
+    }
+}

@@ -1,0 +1,43 @@
+using System.Collections.Generic;
+using Spectrophotometer.Cmd.GlossCmd;
+using Spectrophotometer.Entitys;
+using Spectrophotometer.Models.Tools;
+
+namespace Spectrophotometer.SerialPorts.PCmd.PGlossCmd
+{
+    /// <summary>
+    /// Reads the number of stored gloss standards; header AA 03 00.
+    /// </summary>
+    public class PReadStandardsCount : ReadStandardsCount
+    {
+        public PReadStandardsCount(DeviceInfo info) : base(info)
+        {
+        }
+
+        internal override int ReceiveLength => 38;
+
+        internal override int SendLength => 38;
+
+        internal override bool Check(List<byte> buf)
+        {
+            return buf.Count >= ReceiveLength && buf[0] == 0xAA && buf[1] == 0x03 && buf[2] == 0x00;
+        }
+
+        internal override void Handle(byte[] buf)
+        {
+            // The count is the single byte at offset 3, limited to 0 to 255.
+            Result = buf[3];
+        }
+
+        internal override void InitPackages()
+        {
+            var buf = new byte[SendLength];
+            buf[0] = 0xAA;
+            buf[1] = 0x03;
+            buf[2] = 0x00;
+            buf[SendLength - 2] = 0xFF;
+            buf[SendLength - 1] = CmdHelper.Sum(buf);
+            SendPackages.Add(buf);
+        }
+    }
+}
