@@ -9,7 +9,7 @@ namespace Spectrophotometer.SerialPorts
     /// <summary>
     /// 多角度反射仪
     /// </summary>
-    public class PMultiAngle : Interface.IMultiAngle
+    public class PMultiAngle : IMultiAngle
     {
         /// <summary>
         /// All commands from this device go through this one helper, which refuses a new command

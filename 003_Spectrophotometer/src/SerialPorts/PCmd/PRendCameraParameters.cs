@@ -25,8 +25,8 @@ namespace Spectrophotometer.SerialPorts.PCmd
         {
             // Byte 4 holds the camera presence flag, and only the value 0x01 counts as present.
             ExistCamera = buf[4] == 0x01;
-            // Any terminal-type byte other than 0x00 maps to WeChatOrALi.
-            TerminalType = buf[3] == 0x00 ? Enums.EnumCameraTerminalType.WeChat : Enums.EnumCameraTerminalType.WeChatOrALi;
+            // Any terminal-type byte other than 0x00 maps to PC.
+            TerminalType = buf[3] == 0x00 ? Enums.EnumCameraTerminalType.Android : Enums.EnumCameraTerminalType.PC;
         }
 
         internal override void InitPackages()

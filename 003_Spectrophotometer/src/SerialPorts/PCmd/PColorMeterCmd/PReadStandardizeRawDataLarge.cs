@@ -27,7 +27,7 @@ namespace Spectrophotometer.SerialPorts.PCmd.PColorMeterCmd
         {
             Result = new ColorMeterStandardizeRawDataResult
             {
-                SignalType = buf[2] == 0x00 ? EnumSignalType.Standard : EnumSignalType.Small,
+                SignalType = buf[2] == 0x00 ? EnumSignalType.Signal : EnumSignalType.DarkCurrent,
                 MeasureMode = buf[3] == 0x00 ? EnumMeasureMode.SCI : EnumMeasureMode.SCE,
                 M1 = BitConverter.ToInt16(buf, 4),
                 M2 = BitConverter.ToInt16(buf, 6),
@@ -53,7 +53,7 @@ namespace Spectrophotometer.SerialPorts.PCmd.PColorMeterCmd
             var bytes = new byte[SendLength];
             bytes[0] = 0xcc;
             bytes[1] = 0x02;
-            bytes[2] = signalType == EnumSignalType.Standard ? (byte)0x00 : (byte)0x01;
+            bytes[2] = signalType == EnumSignalType.Signal ? (byte)0x00 : (byte)0x01;
             bytes[3] = measureMode == EnumMeasureMode.SCI ? (byte)0x00 : (byte)0x01;
             bytes[SendLength - 2] = 0xff;
             bytes[SendLength - 1] = CmdHelper.Sum(bytes);

@@ -32,7 +32,7 @@ namespace Spectrophotometer.SerialPorts.PCmd.PColorMeterCmd
             // .NET hosts).
             Result = new ColorMeterStandardizeRawDataResult
             {
-                SignalType = buf[3] == 0x00 ? EnumSignalType.Standard : EnumSignalType.Small,
+                SignalType = buf[3] == 0x00 ? EnumSignalType.Signal : EnumSignalType.DarkCurrent,
                 MeasureMode = EnumMeasureMode.SCI,
                 M1 = BitConverter.ToInt16(buf, 4),
                 M2 = BitConverter.ToInt16(buf, 6),
@@ -61,7 +61,7 @@ namespace Spectrophotometer.SerialPorts.PCmd.PColorMeterCmd
             var bytes = new byte[SendLength];
             bytes[0] = 0xcc;
             bytes[1] = 0x02;
-            bytes[3] = signalType == EnumSignalType.Standard ? (byte)0x00 : (byte)0x01;
+            bytes[3] = signalType == EnumSignalType.Signal ? (byte)0x00 : (byte)0x01;
             bytes[SendLength - 2] = 0xff;
             bytes[SendLength - 1] = CmdHelper.Sum(bytes);
 

@@ -55,7 +55,7 @@ namespace Spectrophotometer.SerialPorts.PCmd.PColorMeterCmd
             {
                 byte[] package = new byte[this.SendLength];
                 package[0] = 0xCC;
-                package[1] = (byte)(measureMode == EnumMeasureMode.RFL ? 5 : 6);//RFL
+                package[1] = (byte)(measureMode == EnumMeasureMode.SCI ? 5 : 6);//RFL
                 package[2] = 0x04;
                 package[3] = (byte)(i == ls.Count ? 0xFF : i);
                 if (i < ls.Count)

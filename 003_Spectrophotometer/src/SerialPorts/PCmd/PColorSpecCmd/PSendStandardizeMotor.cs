@@ -34,8 +34,8 @@ namespace Spectrophotometer.SerialPorts.PCmd.PColorSpecCmd
             var data = new byte[SendLength];
             data[0] = 0x01;
             data[1] = (byte)(isOpen ? 0x04 : 0x05);
-            // Any motor type other than SCE is sent as 0x00.
-            data[2] = (byte)(motorType == EnumMotorType.SCE ? 0x01 : 0x00);
+            // Any motor type other than MeasureMode is sent as 0x00.
+            data[2] = (byte)(motorType == EnumMotorType.MeasureMode ? 0x01 : 0x00);
             data[SendLength - 2] = 0xFF;
             data[SendLength - 1] = CmdHelper.Sum(data);
             SendPackages.Add(data);

@@ -1,6 +1,8 @@
+using System;
 using System.Collections.Generic;
 using Spectrophotometer.Cmd.HazeCmd;
 using Spectrophotometer.Entitys;
+using Spectrophotometer.Models.Tools;
 
 namespace Spectrophotometer.SerialPorts.PCmd.PHazeCmd
 {
@@ -26,6 +28,26 @@ namespace Spectrophotometer.SerialPorts.PCmd.PHazeCmd
 
         internal override void Handle(byte[] buf)
         {
+        }
+
+        internal override void InitPackages<T>(T content, int caliber)
+        {
+            // Mirrors the read: 50-byte chunks at offset 7, chunk index at [6], one reply per chunk.
+            CmdHelper.SubPackage(50, StructHelper.StructToBytes(content), out var packages);
+            for (int i = 0; i < packages.Count; i++)
+            {
+                var package = new byte[SendLength];
+                package[0] = 0xAA;
+                package[1] = 0x95;
+                package[2] = 0x03;
+                package[3] = 0x01;
+                package[5] = (byte)caliber;
+                package[6] = (byte)i;
+                Array.Copy(packages[i], 0, package, 7, packages[i].Length);
+                package[SendLength - 2] = 0xFF;
+                package[SendLength - 1] = CmdHelper.Sum(package);
+                SendPackages.Add(package);
+            }
         }
     }
 }

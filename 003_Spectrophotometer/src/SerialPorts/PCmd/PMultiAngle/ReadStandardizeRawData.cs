@@ -1,7 +1,6 @@
 using Spectrophotometer.CmdType;
 using Spectrophotometer.Entitys;
 using Spectrophotometer.Enums;
-using Spectrophotometer.Messages;
 using Spectrophotometer.Models.Tools;
 using System.Collections.Generic;
 using System.Linq;

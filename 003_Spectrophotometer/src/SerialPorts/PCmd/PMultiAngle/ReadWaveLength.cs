@@ -1,7 +1,6 @@
 using Spectrophotometer.Cmd;
 using Spectrophotometer.CmdType;
 using Spectrophotometer.Entitys;
-using Spectrophotometer.Messages;
 using Spectrophotometer.Models.Tools;
 using Spectrophotometer.Structs;
 using System;

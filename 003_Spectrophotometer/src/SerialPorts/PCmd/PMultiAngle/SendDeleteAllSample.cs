@@ -1,6 +1,5 @@
 using Spectrophotometer.CmdType;
 using Spectrophotometer.Entitys;
-using Spectrophotometer.Messages;
 using Spectrophotometer.Models.Tools;
 using System;
 using System.Collections.Generic;
