@@ -11,15 +11,20 @@ namespace WebAPI
         public  static bool IsDebug = false;
 
         /// <summary>
-        /// 服务器URL
+        /// 服务器URL：环境变量 UVTM_SERVER_URL（如 http://127.0.0.1:5080/，带结尾的 /）设置时用它，否则用下面的主机
         /// </summary>
-        internal static String ServerUrl
+        public static String ServerUrl
         {
             get
             {
+                string url = Environment.GetEnvironmentVariable("UVTM_SERVER_URL");
+                if (!string.IsNullOrEmpty(url))
+                {
+                    return url;
+                }
                 if (IsDebug)
                 {
-                    // Only the test and production hosts are chosen here; every request path is
+                    // Without the setting only the test and production hosts are chosen; every request path is
                     // appended to this base, so it must keep its trailing slash.
                     return "https://test.colormeter.example/";
                 }
@@ -38,11 +43,11 @@ namespace WebAPI
         /// <summary>
         /// 后端返回token
         /// </summary>
-        internal static string UserToken { get; set; }
+        public static string UserToken { get; set; }
 
         /// <summary>
         /// 后端返回origin
         /// </summary>
-        internal static string Origin { get; set; }
+        public static string Origin { get; set; }
     }
 }

@@ -13,13 +13,8 @@ namespace WebAPI
         public static string GetProfile(out User user)
         {
             user = new User();
-            // The raw result is parsed as JSON before checking errors; a non-JSON reply throws
-            // here instead of returning an error string.
-            var resultStr= HttpResultHelper.Get("profile", null, out var data);
-            var result = JObject.Parse(resultStr);
-            // ResultHandle turns the parsed reply into an error string, empty when the call
-            // succeeded.
-            var response = HttpResultHelper.ResultHandle(result);
+            // Get returns the error string, empty when the call succeeded; the user comes in data.
+            var response = HttpResultHelper.Get("profile", null, out var data);
             if (string.IsNullOrEmpty(response))
             {
                 // Unknown or null fields are skipped so server additions don't break

@@ -35,7 +35,7 @@ namespace UV_TransmittanceMeter.Net
             json.Add("password", new JValue(password));
             string jsonStr = json.ToString();
 
-            string retStr = HttpTool.Post(GlobalApi.ServerUrl + "api/login/", jsonStr,
+            string retStr = HttpTool.Post(GlobalApi.ServerUrl + "api/login", jsonStr,
                 GlobalApi.Platform, MultiLanguage.GetStrLanguage(),
                 GlobalApi.UserToken, GlobalApi.Origin);
             // An empty response skips parsing and returns an empty string, which callers read as

@@ -27,13 +27,20 @@ namespace UV_TransmittanceMeter.Tool
         public static void DownloadNewVersion(string fileName, int build, Versions version, DownloadProgressChangedEventHandler downloadProgressChanged = null,
             AsyncCompletedEventHandler downloadFileCompleted = null)
         {
+            HttpTool http = new HttpTool();
+            http.Download(PackageUrl(build, version), fileName, downloadProgressChanged, downloadFileCompleted);
+        }
+
+        /// <summary>
+        /// 安装包地址（下载和 MD5 校验共用）
+        /// </summary>
+        public static string PackageUrl(int build, Versions version)
+        {
             // Distance between the server build and the local build, in either direction.
             int vsub = Math.Abs(version.build - build);
             // download_url2 is used only when it is set and the builds differ by at most 1;
             // otherwise the full download_url is used.
-            var url = !string.IsNullOrEmpty(version.download_url2) && (vsub <= 1) ? version.download_url2 : version.download_url;
-            HttpTool http = new HttpTool();
-            http.Download(url, fileName, downloadProgressChanged, downloadFileCompleted);
+            return !string.IsNullOrEmpty(version.download_url2) && (vsub <= 1) ? version.download_url2 : version.download_url;
         }
 
 

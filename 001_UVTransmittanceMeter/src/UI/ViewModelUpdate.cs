@@ -53,7 +53,7 @@ namespace UV_TransmittanceMeter.UI
 
         private void Download()
         {
-            WebInterfaceHelper.DownloadNewVersion(UiState.FileName.Value, UiState.Version.Value.build,UiState.Version.Value, (send, e) =>
+            WebInterfaceHelper.DownloadNewVersion(UiState.FileName.Value, AppConfig.BuildVersionNumber, UiState.Version.Value, (send, e) =>
             {
                 // Progress goes onto the button text and disables it, so Update cannot be pressed
                 // again while a download runs.
@@ -75,7 +75,7 @@ namespace UV_TransmittanceMeter.UI
 
                 // A package that fails the check is deleted so the next Update downloads it again
                 // instead of looping on the same bad file.
-                if (!WebInterfaceHelper.CheckUpdateFileMD5(fileName, UiState.Version.Value.download_url))
+                if (!WebInterfaceHelper.CheckUpdateFileMD5(fileName, WebInterfaceHelper.PackageUrl(AppConfig.BuildVersionNumber, UiState.Version.Value)))
                 {
                     if (File.Exists(fileName))
                         File.Delete(fileName);
