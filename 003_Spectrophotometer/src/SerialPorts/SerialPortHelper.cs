@@ -69,6 +69,19 @@ namespace Spectrophotometer.SerialPorts
             // listeners behind.
             serialPort.DataReceived += serialPort_DataReceived;
             serialPort.ErrorReceived += SerialPort_ErrorReceived;
+            // Mono never raises DataReceived: poll the port and call the same handler while it is open.
+            if (Type.GetType("Mono.Runtime") != null)
+            {
+                var port = serialPort;
+                Task.Run(async () =>
+                {
+                    while (port.IsOpen)
+                    {
+                        if (port.BytesToRead > 0) serialPort_DataReceived(port, null);
+                        else await Task.Delay(10);
+                    }
+                });
+            }
             return true;
         }
 
@@ -178,13 +191,17 @@ namespace Spectrophotometer.SerialPorts
                         // SendIndex is advanced before Handle so that a packet appended by Handle
                         // is the next one sent.
                         cmd.SendIndex++;
-                        cmd.Handle(buf);
+                        try { cmd.Handle(buf); }
+                        catch (Exception)
+                        {
+                            cmd.Success = false;
+                            cmd.ErrorCode = EnumErrorCode.ParseError;
+                            cmd.Message = "Parse error";
+                        }
                     }
                     else break;
                 }
             });
-            // If Handle throws, this line is skipped and waitReply stays true, so every later
-            // command returns Executing.
             waitReply = false;
         }
 
@@ -305,9 +322,7 @@ namespace Spectrophotometer.SerialPorts
                     if (readClick.Check(receiveDatas))
                     {
                         var result = CropBytes(readClick);
-                        // CropBytes can return null here, which would make this line throw inside
-                        // an async void handler.
-                        if (result.Length > 0)
+                        if (result?.Length > 0)
                         {
                             DeviceEventHandler.OnClick(info.ConnectName, null);
                         }
