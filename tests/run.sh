@@ -15,7 +15,7 @@ runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tool
 log=$(mktemp)
 status=0
 xvfb-run -a -s "-screen 0 1600x1000x24" "${preload[@]}" mono "$runner" tests/*/bin/Debug/*.Tests.dll -noshadow -parallel none 2>&1 | tee "$log" || status=$?
-awk '/Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+, Skipped: [0-9]+/ && !/GRAND TOTAL/ {
+awk '/Total: +[0-9]+, Errors: +[0-9]+, Failed: +[0-9]+, Skipped: +[0-9]+/ && !/GRAND TOTAL/ {
        gsub(/,/, ""); for (i = 1; i <= NF; i++) { if ($i == "Total:") t += $(i+1); if ($i == "Errors:") e += $(i+1); if ($i == "Failed:") f += $(i+1); if ($i == "Skipped:") s += $(i+1) } }
      END { printf "%d passed, %d failed, %d skipped\n", t - e - f - s, f + e, s }' "$log"
 rm -f "$log"
