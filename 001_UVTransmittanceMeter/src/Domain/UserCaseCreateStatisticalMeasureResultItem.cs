@@ -42,7 +42,7 @@ namespace UV_TransmittanceMeter.Domain
                 UVs.Add(calcResult["UV"]);
             }
 
-            var statisticalValueDictionary = Calculate.ToStatisticallValue(standard, UPFs, UVAs, UVBs, UVAProtects, UVBProtects, UVs);
+            var statisticalValueDictionary = Calculate.ToStatisticallValue(standard, UPFs, UVAs, UVBs, UVAProtects, UVBProtects, UVs, measureResults.Select(m => m.CalcResult["UVCut"]).ToList(), measureResults.Select(m => m.CalcResult["AvgTrans"]).ToList());
 
             return new SampleResultItem()
             {
@@ -139,7 +139,7 @@ namespace UV_TransmittanceMeter.Domain
                 AvgTrans = $"{dic["AvgTrans"]:0.00}%",
                 TransSpectrum = Enumerable.Range(0, measureResults[0].WaveCount).Select((i) =>
                 {
-                    return measureResults.Select((v) => v.Spectrums[i]).Average();
+                    return (double)measureResults.Select((v) => v.Spectrums[i]).Average();
                 }).ToArray(),
                 WaveLengths = Enumerable.Range(0, measureResults[0].WaveCount).Select((i) => (double)measureResults[0].WaveStart + measureResults[0].WaveInterval * i).ToArray()
             };

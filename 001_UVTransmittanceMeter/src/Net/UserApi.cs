@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using UV_TransmittanceMeter.Data.Entity;
 using WebAPI;
 using WebAPI.Tables;
+using Authority = UV_TransmittanceMeter.Data.Entity.Authority;
 using Globalization;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;

@@ -45,23 +45,23 @@ namespace UV_TransmittanceMeter.Tool
                 para.Add(new Chunk(Globalization.MultiLanguage.ToMultiLanguage("紫外透过率仪测试报告")));
                 doc.Add(para);
 
-                LineSeparator line = new LineSeparator { LineColor = iTextSharp.text.BaseColor.BLACK, LineWidth = 1, Offset = 0 };
+                LineSeparator line = new LineSeparator { LineColor = iTextSharp.text.BaseColor.Black, LineWidth = 1, Offset = 0 };
                 doc.Add(line);
 
                 // The sample name in the info table comes from the statistical result, so
                 // statisticalMeasureResult must not be null here.
                 DrawMeasureInfo(doc, new Font(baseFont, 14F), measureInfo, statisticalMeasureResult);
 
-                line = new LineSeparator { LineColor = iTextSharp.text.BaseColor.BLACK, LineWidth = 1, Offset = 0 };
+                line = new LineSeparator { LineColor = iTextSharp.text.BaseColor.Black, LineWidth = 1, Offset = 0 };
                 doc.Add(line);
 
                 DrawStatisticalResult(doc, new Font(baseFont, 14F), statisticalMeasureResult);
 
-                line = new LineSeparator { LineColor = iTextSharp.text.BaseColor.BLACK, LineWidth = 1, Offset = 0 };
+                line = new LineSeparator { LineColor = iTextSharp.text.BaseColor.Black, LineWidth = 1, Offset = 0 };
                 doc.Add(line);
 
                 DrawMeasureResult(doc, new Font(baseFont, 14F), singleMeasureResults);
-                line = new LineSeparator { LineColor = iTextSharp.text.BaseColor.BLACK, LineWidth = 1, Offset = 0 };
+                line = new LineSeparator { LineColor = iTextSharp.text.BaseColor.Black, LineWidth = 1, Offset = 0 };
                 doc.Add(line);
 
                 // The curve heading reuses the 24pt title font, not the 14pt section font.
@@ -95,17 +95,17 @@ namespace UV_TransmittanceMeter.Tool
                 para.Add(new Chunk(Globalization.MultiLanguage.ToMultiLanguage("紫外透过率仪测试报告")));
                 doc.Add(para);
 
-                LineSeparator line = new LineSeparator { LineColor = iTextSharp.text.BaseColor.BLACK, LineWidth = 1, Offset = 0 };
+                LineSeparator line = new LineSeparator { LineColor = iTextSharp.text.BaseColor.Black, LineWidth = 1, Offset = 0 };
                 doc.Add(line);
 
                 DrawMeasureInfo(doc, new Font(baseFont, 14F), measureInfo);
 
-                line = new LineSeparator { LineColor = iTextSharp.text.BaseColor.BLACK, LineWidth = 1, Offset = 0 };
+                line = new LineSeparator { LineColor = iTextSharp.text.BaseColor.Black, LineWidth = 1, Offset = 0 };
                 doc.Add(line);
 
                 // 10pt rather than 14pt, so that nine columns fit across the A4 width.
                 DrawSampleResult(doc, new Font(baseFont, 10F), sampleResults);
-                line = new LineSeparator { LineColor = iTextSharp.text.BaseColor.BLACK, LineWidth = 1, Offset = 0 };
+                line = new LineSeparator { LineColor = iTextSharp.text.BaseColor.Black, LineWidth = 1, Offset = 0 };
                 doc.Add(line);
 
                 DrawTransSpectrumImage(doc, fontTitle, transSpectrumImage);
@@ -371,7 +371,8 @@ namespace UV_TransmittanceMeter.Tool
             Paragraph paraTitle = new Paragraph() { Alignment = Element.ALIGN_LEFT, Font = font, SpacingAfter = 32, SpacingBefore = 32 };
             paraTitle.Add(new Chunk(Globalization.MultiLanguage.ToMultiLanguage("透过率曲线")));
             // The bitmap is passed through iTextSharp as BMP; a null image throws here.
-            var img = iTextSharp.text.Image.GetInstance((Image)image, ImageFormat.Bmp);
+            var bmp = new MemoryStream(); image.Save(bmp, ImageFormat.Bmp);
+            var img = iTextSharp.text.Image.GetInstance(bmp.ToArray());
             // Width and Height are floats, so this is a real ratio, e.g. 800x400 gives 2.0 and a
             // 523pt content width gives a height limit of 261.5pt.
             float scalePercent = img.Width / img.Height; // 计算比例         

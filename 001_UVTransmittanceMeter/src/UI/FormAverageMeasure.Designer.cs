@@ -2,9 +2,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraCharts;
-using DevExpress.XtraCharts.Designer;
 namespace UV_TransmittanceMeter.UI
 {
     partial class FormAverageMeasure

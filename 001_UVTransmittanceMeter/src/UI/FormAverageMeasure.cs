@@ -1,6 +1,4 @@
 using DevExpress.XtraCharts;
-using DevExpress.XtraCharts.Designer;
-using DevExpress.XtraEditors.DXErrorProvider;
 using Globalization;
 using System;
 using System.Windows.Forms;

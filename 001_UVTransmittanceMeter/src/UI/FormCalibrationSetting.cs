@@ -1,10 +1,8 @@
 using System;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.DXErrorProvider;
 using UV_TransmittanceMeter.Data.Entity;
 using Globalization;
-using DevExpress.XtraVerticalGrid.Internal;
 
 namespace UV_TransmittanceMeter.UI
 {

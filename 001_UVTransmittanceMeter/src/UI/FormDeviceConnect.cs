@@ -1,11 +1,9 @@
-using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using Globalization;
 using Popups;
 using System;
 using System.Data;
 using System.Linq;
 using System.Threading.Tasks;
-using UV_TransmittanceMeter.UI.ViewModel;
 
 namespace UV_TransmittanceMeter.UI
 {

@@ -1,11 +1,8 @@
-using DevExpress.Charts.Native;
-using DevExpress.Utils.Menu;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Docking;
 using DevExpress.XtraCharts;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
-using DevExpress.XtraEditors.ViewInfo;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraVerticalGrid;
@@ -18,7 +15,6 @@ using System.Windows.Forms;
 using UV_TransmittanceMeter.Data;
 using UV_TransmittanceMeter.Data.Entity;
 using UV_TransmittanceMeter.Tool;
-using UV_TransmittanceMeter.ViewModel;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement.Window;
 
 namespace UV_TransmittanceMeter.UI

@@ -8,12 +8,9 @@ using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using DevExpress.Data.Browsing.Design;
 using DevExpress.Utils;
 using DevExpress.XtraCharts;
-using DevExpress.XtraCharts.Designer;
 using Globalization;
-using UV_TransmittanceMeter.Communication;
 using UV_TransmittanceMeter.Data.Entity;
 using UV_TransmittanceMeter.Properties;
 using UV_TransmittanceMeter.Tool;
@@ -442,7 +439,7 @@ namespace UV_TransmittanceMeter.UI {
             gridColumnSampleAvgUVB.FieldName = "AvgUVB";
 
             gridColumnSampleUPFEvaluation.Caption = MultiLanguage.ToMultiLanguage("UPF评价");
-            gridColumnSampleUPFEvaluation.FieldName = nameof(SampleResult.UPFEvaluation);
+            gridColumnSampleUPFEvaluation.FieldName = nameof(SampleResultItem.UPFEvaluation);
 
             gridColumnSampleCreateTime.Caption = MultiLanguage.ToMultiLanguage("创建时间");
             gridColumnSampleCreateTime.FieldName = nameof(SampleResult.CreateTime);

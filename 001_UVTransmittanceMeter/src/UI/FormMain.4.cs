@@ -11,7 +11,6 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using UV_TransmittanceMeter.Data.Entity;
 using WebAPI.Tables;
-using WebAPI.Tables.Param;
 using FormBorderStyle = System.Windows.Forms.FormBorderStyle;
 using SaveFileDialog = System.Windows.Forms.SaveFileDialog;
 
@@ -21,7 +20,6 @@ namespace UV_TransmittanceMeter.UI
     {
         #region VariableStateMachine
 
-        private readonly ViewModelMain _viewModel;
 
         #endregion
 

@@ -9,7 +9,6 @@ namespace UV_TransmittanceMeter.UI
     public partial class FormMain : BaseForm
     {
         private bool isSampleResultSelect = false;
-        private System.ComponentModel.IContainer components;
         private DevExpress.XtraBars.BarManager barManager1;
         private DevExpress.XtraBars.Bar bar2;
         private DevExpress.XtraBars.Bar bar3;

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using DevExpress.Pdf;
 
 namespace UV_TransmittanceMeter.UI {
 	public partial class FormReportPreview : BaseForm {

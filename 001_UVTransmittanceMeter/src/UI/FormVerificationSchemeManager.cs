@@ -1,12 +1,9 @@
-using DevExpress.XtraBars.Docking2010.Views.Widget;
 using DevExpress.XtraCharts;
 using DevExpress.XtraGrid.Views.Base;
-using DevExpress.XtraWaitForm;
 using System;
 using System.Windows.Forms;
 using UV_TransmittanceMeter.Data.Entity;
 using UV_TransmittanceMeter.Domain;
-using UV_TransmittanceMeter.View.Entity;
 using Popups;
 using Globalization;
 
@@ -91,7 +88,7 @@ namespace UV_TransmittanceMeter.UI
                 {
                     if (loading.isLoading)
                     {
-                        LoadingHelper.ShowLoading(this, "", loading.desc, loading.delay, loading.cancelable, null, true, true);
+                        LoadingHelper.ShowLoading(this, "", loading.message, loading.delayMSec, loading.canCancel, null, true, true);
                     }
                     else
                     {

@@ -341,7 +341,7 @@ namespace UV_TransmittanceMeter.UI
             /// <summary>
             /// 加载框
             /// </summary>
-            public readonly ObservableField<(bool, string?, bool, int)> Loading = new ObservableField<(bool, string?, bool, int)>((false, null, false, 20));
+            public readonly ObservableField<(bool isLoading, string? message, bool canCancel, int delayMSec)> Loading = new ObservableField<(bool isLoading, string? message, bool canCancel, int delayMSec)>((false, null, false, 20));
             /// <summary>
             /// 基线平均值判定标准
             /// </summary>

@@ -1,4 +1,3 @@
-using DevExpress.Xpo.DB;
 using Globalization;
 using Spectrophotometer.Entitys;
 using System;
@@ -9,6 +8,7 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using UV_TransmittanceMeter.App;
 using UV_TransmittanceMeter.Data.Entity;
+using MeasureResult = UV_TransmittanceMeter.Data.Entity.MeasureResult;
 using UV_TransmittanceMeter.Data.Repository;
 using UV_TransmittanceMeter.Domain;
 using UV_TransmittanceMeter.Tool;

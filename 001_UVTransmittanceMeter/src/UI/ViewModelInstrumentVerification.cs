@@ -1,4 +1,3 @@
-using DevExpress.Data.Extensions;
 using DevExpress.Utils.Extensions;
 using DevExpress.XtraCharts;
 using Spectrophotometer.Entitys;
@@ -9,6 +8,7 @@ using System.Linq;
 using System.Windows.Forms;
 using UV_TransmittanceMeter.App;
 using UV_TransmittanceMeter.Data.Entity;
+using MeasureResult = UV_TransmittanceMeter.Data.Entity.MeasureResult;
 using UV_TransmittanceMeter.Data.Repository;
 using UV_TransmittanceMeter.Domain;
 using UV_TransmittanceMeter.Tool;
@@ -34,7 +34,7 @@ namespace UV_TransmittanceMeter.UI
             /// Tuple of (visible, message, input locked, timeout). The default here and the value
             /// CloseLoading writes both use a timeout of 20.
             /// </summary>
-            public readonly ObservableField<(bool value, string msg, bool locked, int timeout)> Loading = new ObservableField<(bool value, string msg, bool locked, int timeout)>((false, null, false, 20));
+            public readonly ObservableField<(bool IsLoading, string Text, bool touping, int delay)> Loading = new ObservableField<(bool IsLoading, string Text, bool touping, int delay)>((false, null, false, 20));
 
 
             private System.Collections.Generic.List<VerificationScheme> _verificationSchemes;

@@ -81,7 +81,7 @@ namespace UV_TransmittanceMeter.UI
                         File.Delete(fileName);
                     MessageAction?.Invoke(MultiLanguage.ToMultiLanguage("安装包损坏，请重新下载！"));
                 }
-                else if (WebInterfaceHelper.RunAppasAdmin(fileName))
+                else if (WebInterfaceHelper.RunAppasAdmin(fileName, ""))
                 {
                     // The installer replaces the running program, so the process ends as soon as
                     // the elevated launch has started.

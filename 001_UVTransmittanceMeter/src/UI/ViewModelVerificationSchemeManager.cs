@@ -8,7 +8,6 @@ using System.Linq;
 using System.Text;
 using UV_TransmittanceMeter.Data.Entity;
 using UV_TransmittanceMeter.Data.Repository;
-using UV_TransmittanceMeter.Device;
 using UV_TransmittanceMeter.Tool;
 using Globalization;
 using static UV_TransmittanceMeter.UI.ViewModelVerificationSchemeManager;

@@ -1,7 +1,6 @@
 using DevExpress.XtraEditors;
 using System;
-using UV_TransmittanceMeter.Globalization;
-using UV_TransmittanceMeter.UI.Components;
+using Globalization;
 
 namespace UV_TransmittanceMeter.UI
 {

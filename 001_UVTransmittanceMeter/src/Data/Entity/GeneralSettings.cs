@@ -1,9 +1,5 @@
 using Globalization;
 using Spectrophotometer;
-using Spectrophotometer.DataLib;
-using Spectrophotometer.DeviceHandler;
-using Spectrophotometer.Service;
-using Spectrophotometer.Utils;
 using System.Collections.Generic;
 
 namespace UV_TransmittanceMeter.Data.Entity

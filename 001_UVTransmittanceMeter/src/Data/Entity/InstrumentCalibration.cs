@@ -1,8 +1,5 @@
 using ProtoBuf;
 using Spectrophotometer;
-using Spectrophotometer.DataLib;
-using Spectrophotometer.DeviceHandler;
-using Spectrophotometer.Service;
 using System;
 using UV_TransmittanceMeter.Tool;
 

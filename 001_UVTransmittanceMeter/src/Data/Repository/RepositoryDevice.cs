@@ -164,7 +164,7 @@ namespace UV_TransmittanceMeter.Data.Repository
         /// <summary>
         /// 测量
         /// </summary>
-        public async Task<(bool, string, UVTransmittanceMeterMeasureResult)> Measure()
+        public async Task<(bool success, string message, UVTransmittanceMeterMeasureResult measureResult)> Measure()
         {
             // Mock mode returns after a 2-second delay with 251 random values from 0 to 100
             // covering 240 to 490 at 1-step spacing, and never touches the device.
@@ -381,7 +381,7 @@ namespace UV_TransmittanceMeter.Data.Repository
         /// <summary>
         /// 校准
         /// </summary>
-        public async Task<(bool, string)> Calibration()
+        public async Task<(bool success, string message)> Calibration()
         {
             // Mock mode waits 2 seconds and reports success without sending anything.
             if (IsMock)
@@ -432,7 +432,7 @@ namespace UV_TransmittanceMeter.Data.Repository
         /// <summary>
         /// 读取校准数据（主机）
         /// </summary>
-        public async Task<(bool, string, double[])> ReadOriginData(bool isMain)
+        public async Task<(bool success, string message, double[] origin)> ReadOriginData(bool isMain)
         {
             PReadOriginData result = await _device.UVTransmittanceMeter.ReadOriginDataAsync(isMain);
             return (result.Success, result.Message, result.Result);
@@ -441,7 +441,7 @@ namespace UV_TransmittanceMeter.Data.Repository
         /// <summary>
         /// 读取校准数据（从机）
         /// </summary>
-        public async Task<(bool, string, double[])> ReadDarkOriginData(bool isMain)
+        public async Task<(bool success, string message, double[] darkOrigin)> ReadDarkOriginData(bool isMain)
         {
             PReadDarkOriginData result = await _device.UVTransmittanceMeter.ReadDarkOriginDataAsync(isMain);
             return (result.Success, result.Message, result.Result);
@@ -450,7 +450,7 @@ namespace UV_TransmittanceMeter.Data.Repository
         /// <summary>
         /// 获取传感器参数
         /// </summary>
-        public async Task<(bool, string, StructSensorWaveLength)> ReadSenorData()
+        public async Task<(bool success, string message, StructSensorWaveLength senorData)> ReadSenorData()
         {
             ReadSensorCoefficient result = await _device.Sensor.ReadSensorCoefficientAsync();
             return (result.Success, result.Message, result.SensorWaveLength);
@@ -459,7 +459,7 @@ namespace UV_TransmittanceMeter.Data.Repository
         /// <summary>
         /// 设置传感器参数
         /// </summary>
-        public async Task<(bool, string)> SetSenorData(StructSensorWaveLength senorData)
+        public async Task<(bool success, string message)> SetSenorData(StructSensorWaveLength senorData)
         {
             SendSensorCoefficient result = await _device.Sensor.SendSensorCoefficientAsync(senorData);
             return (result.Success, result.Message);
