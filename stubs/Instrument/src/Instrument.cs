@@ -398,8 +398,8 @@ namespace InstrumentStandIn
                 case 0x00: r[6] = 1; Put(r, 7, Floats(100f, 0.35f)); break;
                 case 0x01: Put(r, 6, Floats(100f, tran, 1.6f, 0.9f, 1.8f, tran, 98.5f, 1.8f, tran, 98.5f)); break;
                 case 0x02: r[3] = 0; Put(r, 4, Floats(52000f, 51000f, 120f, 118f, 48000f, 47000f, 121f, 119f)); break;
-                case 0x03:                                                           // coefficient per type/caliber, 50 B at [7]
-                    string key = $"haze{q[4]}-{q[5]}";
+                case 0x03:                                                           // coefficient per caliber, 50 B at [7]
+                    string key = $"haze{q[5]}";                                  // the write does not carry the type
                     r = Echo(q, 7);
                     if (q[3] == 1) { if (q[6] != 0xFF) Store(key, q[6], q, 7, 50); }
                     else Load(r, key, q[6], 7, 50);
