@@ -60,6 +60,9 @@ namespace DevExpress.XtraBars
                     strip.Dock = side.Key;
                     if (kind == StripKind.ToolBar) strip.GripStyle = ToolStripGripStyle.Hidden;
                     bar.LinksPersistInfo.FillInto(strip.Items, kind);
+                    // Mono's ToolStrip does not grow to its items' height (large buttons: image above text).
+                    int height = strip.Items.Cast<ToolStripItem>().Select(i => i.GetPreferredSize(Size.Empty).Height).DefaultIfEmpty(0).Max() + strip.Padding.Vertical + 3;
+                    if (height > strip.Height) { strip.AutoSize = false; strip.Height = height; }
                     if (kind == StripKind.Menu && Form is Form form) form.MainMenuStrip = (MenuStrip)strip;
                     return strip;
                 }).ToList();

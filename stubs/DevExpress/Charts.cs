@@ -227,9 +227,10 @@ namespace DevExpress.XtraCharts
             // Axes, grid lines and labels.
             using (var grid = new Pen(Color.FromArgb(225, 225, 225)))
             {
-                for (int i = 0; i <= 5; i++)
+                double rough = (max - min) / 5, magnitude = Math.Pow(10, Math.Floor(Math.Log10(rough)));
+                double step = new[] { 1, 2, 5, 10 }.Select(k => k * magnitude).First(k => k >= rough);
+                for (double v = Math.Ceiling(min / step) * step; v <= max + step / 1000; v += step)
                 {
-                    double v = min + (max - min) * i / 5;
                     float y = Y(v);
                     g.DrawLine(grid, plot.Left, y, plot.Right, y);
                     string label = v.ToString("0.##", CultureInfo.InvariantCulture);

@@ -93,7 +93,6 @@ namespace DevExpress.XtraEditors
         internal BaseEdit(Control inner)
         {
             Inner = inner;
-            inner.Dock = DockStyle.Fill;
             Controls.Add(inner);
             SetStyle(ControlStyles.Selectable, false);
             Size = new Size(100, 20);
@@ -104,6 +103,9 @@ namespace DevExpress.XtraEditors
         public virtual object EditValue { get => Text; set => Text = value?.ToString() ?? ""; }
         public override string Text { get => Inner.Text; set => Inner.Text = value; }
         protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); Inner.Focus(); }
+
+        // Sized by hand: under Mono a docked multi-line TextBox in a plain Control keeps its first height.
+        protected override void OnResize(EventArgs e) { base.OnResize(e); Inner.Size = ClientSize; }
     }
 
     public class TextEdit : BaseEdit
@@ -324,12 +326,14 @@ namespace DevExpress.XtraEditors
         public SplitGroupPanel Panel1 { get; } = new SplitGroupPanel();
         public SplitGroupPanel Panel2 { get; } = new SplitGroupPanel();
         public DefaultBoolean ShowSplitGlyph { get; set; }
-        public bool Horizontal { get => _horizontal; set { _horizontal = value; PerformLayout(); } }
-        public int SplitterPosition { get => _position; set { _position = value; PerformLayout(); } }
+        public bool Horizontal { get => _horizontal; set { _horizontal = value; Arrange(); } }
+        public int SplitterPosition { get => _position; set { _position = value; Arrange(); } }
 
-        protected override void OnLayout(LayoutEventArgs e)
+        // Arranged directly rather than through the layout engine, so a size set inside SuspendLayout still counts.
+        protected override void OnSizeChanged(EventArgs e) { base.OnSizeChanged(e); Arrange(); }
+
+        private void Arrange()
         {
-            base.OnLayout(e);
             Size s = ClientSize;
             int p = Math.Max(0, Math.Min(_position, (_horizontal ? s.Width : s.Height) - Gap));
             if (_horizontal)

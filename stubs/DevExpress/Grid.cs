@@ -40,7 +40,8 @@ namespace DevExpress.XtraGrid
         public void BeginInit() { _initializing = true; }
         public void EndInit() { _initializing = false; Rebind(); }
 
-        /// <summary>Setting it shows the new rows and focuses the first one (FocusedRowChanged and SelectionChanged fire).</summary>
+        /// <summary>Setting it shows the new rows and focuses the first one (FocusedRowChanged and SelectionChanged fire;
+        /// with no rows, only when a row was focused before).</summary>
         public new object DataSource
         {
             get => _dataSource;
@@ -48,7 +49,7 @@ namespace DevExpress.XtraGrid
             {
                 _dataSource = value;
                 Rebind();
-                View?.SetFocused(RecordCount > 0 ? 0 : -1, true);
+                View?.SetFocused(RecordCount > 0 ? 0 : -1, RecordCount > 0);
             }
         }
 
@@ -310,7 +311,9 @@ namespace DevExpress.XtraVerticalGrid
             BackgroundColor = SystemColors.Window;
             Columns.Add(new DataGridViewTextBoxColumn { Width = 100, SortMode = DataGridViewColumnSortMode.NotSortable });
             Columns.Add(new DataGridViewTextBoxColumn { AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill, SortMode = DataGridViewColumnSortMode.NotSortable });
-            Columns[0].DefaultCellStyle.BackColor = SystemColors.Control;
+            DefaultCellStyle.SelectionBackColor = SystemColors.Window;
+            DefaultCellStyle.SelectionForeColor = SystemColors.ControlText;
+            Columns[0].DefaultCellStyle.BackColor = Columns[0].DefaultCellStyle.SelectionBackColor = SystemColors.Control;
         }
 
         public void BeginInit() { }
