@@ -111,7 +111,7 @@ namespace DevExpress.XtraGrid
                 int column = Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.Visible)?.Index ?? -1;
                 if (handle >= 0 && handle < Rows.Count && column >= 0)
                 {
-                    CurrentCell = Rows[handle].Cells[column];
+                    if (CurrentCell?.RowIndex != handle) CurrentCell = Rows[handle].Cells[column];
                     Rows[handle].Selected = true;
                 }
                 else ClearSelection();
