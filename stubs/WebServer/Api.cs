@@ -162,7 +162,7 @@ namespace WebServer
                     var user = Auth(rq);
                     string prefix = "feedback/" + user["uid"] + "/";
                     string policy = Base64(new JObject { { "expiration", DateTime.UtcNow.AddHours(1).ToString("o") },
-                        { "conditions", new JArray(new JArray("starts-with", "$key", prefix)) } }.ToString(Formatting.None));
+                        { "conditions", new JArray { new JArray("starts-with", "$key", prefix) } } }.ToString(Formatting.None));
                     return new JObject
                     {
                         { "Policy", policy }, { "accessId", ossId }, { "Signature", Sign(policy) },
