@@ -20,6 +20,7 @@ namespace WebAPI.Tests
     {
         public const string Account = "tester", Password = "Test123456";
         readonly Process server;
+        int users;
         public readonly string Dir, Url;
         public readonly JObject Seed;
 
@@ -61,7 +62,7 @@ namespace WebAPI.Tests
         /// <summary>Registers a new user by phone with the code the stand-in sent; returns the phone.</summary>
         public string NewUser(string password = Password)
         {
-            string phone = "139" + new Random().Next(10000000, 99999999);
+            string phone = "139" + (10000000 + ++users);
             Assert.Null(UserApi.GetSmsVerificationCodeForRegister(phone));
             Assert.Null(UserApi.PostRegister(phone, Code("sms/register", phone), password, "User " + phone, ""));
             return phone;
