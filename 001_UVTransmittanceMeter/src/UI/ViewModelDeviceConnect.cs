@@ -70,8 +70,10 @@ namespace UV_TransmittanceMeter.UI
             ShowLoading("正在连接...".ToMultiLanguage(), true);
             // async void: the caller cannot await, and an exception from Connect skips
             // CloseLoading and is not returned to the caller.
-            await _repositoryDevice.Connect(portName);
+            bool connected = await _repositoryDevice.Connect(portName);
             CloseLoading();
+            if (!connected)
+                MessageAction?.Invoke("连接失败".ToMultiLanguage() + "：" + portName);
         }
 
         /// <summary>
