@@ -1348,12 +1348,14 @@ namespace UV_TransmittanceMeter.UI
             barCheckItemBS_EN_13758_1_2006.Caption = "BS EN 13758-1-2006";
             barCheckItemBS_EN_13758_1_2006.Id = 102;
             barCheckItemBS_EN_13758_1_2006.Name = "barCheckItemBS_EN_13758_1_2006";
+            barCheckItemBS_EN_13758_1_2006.ItemClick += BarCheckItemChangeStandard_ItemClick;
             // 
             // barCheckItemBS_EN_13758_1_2007
             // 
             barCheckItemBS_EN_13758_1_2007.Caption = "BS EN 13758-1-2007";
             barCheckItemBS_EN_13758_1_2007.Id = 103;
             barCheckItemBS_EN_13758_1_2007.Name = "barCheckItemBS_EN_13758_1_2007";
+            barCheckItemBS_EN_13758_1_2007.ItemClick += BarCheckItemChangeStandard_ItemClick;
             // 
             // barCheckItemAS_NZS_4399_2017
             // 

@@ -37,6 +37,7 @@ namespace UV_TransmittanceMeter.UI
                 {
                     case nameof(this._viewModel.UiState.Language):
                         this.Language = this._viewModel.UiState.Language;
+                        this.InitView();
                         break;
                     case nameof(this._viewModel.UiState.IsShowWindowMeasureInfo):
                     case nameof(this._viewModel.UiState.IsShowWindowMultipleSample):

@@ -106,6 +106,12 @@ namespace UV_TransmittanceMeter.UI
                 case EnumStandard.BS_EN_13758_1_2002:
                     this.barCheckItemBS_EN_13758_1_2002.Checked = true;
                     break;
+                case EnumStandard.BS_EN_13758_1_2006:
+                    this.barCheckItemBS_EN_13758_1_2006.Checked = true;
+                    break;
+                case EnumStandard.BS_EN_13758_1_2007:
+                    this.barCheckItemBS_EN_13758_1_2007.Checked = true;
+                    break;
                 case EnumStandard.AS_NZS_4399_2017:
                     this.barCheckItemAS_NZS_4399_2017.Checked = true;
                     break;
@@ -160,6 +166,12 @@ namespace UV_TransmittanceMeter.UI
                     break;
                 case EnumStandard.BS_EN_13758_1_2002:
                     this.barCheckItemDefBS_EN_13758_1_2002.Checked = true;
+                    break;
+                case EnumStandard.BS_EN_13758_1_2006:
+                    this.barCheckItemDefBS_EN_13758_1_2006.Checked = true;
+                    break;
+                case EnumStandard.BS_EN_13758_1_2007:
+                    this.barCheckItemDefBS_EN_13758_1_2007.Checked = true;
                     break;
                 case EnumStandard.AS_NZS_4399_2017:
                     this.barCheckItemDefAS_NZS_4399_2017.Checked = true;
