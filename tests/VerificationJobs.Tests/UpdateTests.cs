@@ -1,0 +1,120 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+using UV_TransmittanceMeter.App;
+using UV_TransmittanceMeter.Data.Repository;
+using UV_TransmittanceMeter.Tool;
+using UV_TransmittanceMeter.UI;
+using WebAPI.Tables;
+using App.Tests;
+using WebAPI.Tests;
+using Xunit;
+
+namespace VerificationJobs.Tests
+{
+    [Collection("WebServer")]
+    public class UpdateTests
+    {
+        readonly WebServerFixture web;
+
+        public UpdateTests(WebServerFixture web)
+        {
+            this.web = web;
+            _ = AppHost.Settings;
+        }
+
+        /// <summary>
+        /// At start the higher build on the server shows in FormUpdate (version and log); 忽略该版本 stores it, so the
+        /// automatic check stays silent for it while 帮助→检测新版本 still offers it; 帮助→关于 shows FormAbout.
+        /// </summary>
+        [Fact]
+        public void StartOffersHigherBuildUntilIgnoredAndHelpMenu()
+        {
+            AppConfig.Instance.Build.Value = 1;
+            string about = null, manual = null;
+            AppHost.RunProgram<FormUpdate>(form =>
+            {
+                new Thread(() =>
+                {
+                    Jobs.Answer<FormMain>(main => main.BeginInvoke(new System.Action(() =>
+                    {
+                        Jobs.ClickItem(AppHost.Field<BarLargeButtonItem>(main, "barLargeButtonItemAbout"));
+                        Jobs.ClickItem(AppHost.Field<BarLargeButtonItem>(main, "barLargeButtonItemCheckNewVersion"));
+                        main.Close();
+                    })));
+                    Jobs.Answer<FormAbout>(f => { about = AppHost.Field<LabelControl>(f, "labelControlBuild").Text; f.Close(); });
+                    Jobs.Answer<FormUpdate>(f => { manual = AppHost.Field<LabelControl>(f, "labelControlVersion").Text; f.Close(); });
+                }).Start();
+                Assert.Equal("1.0.12(build:10012)", AppHost.Field<LabelControl>(form, "labelControlVersion").Text);
+                Assert.Equal("1. 修正报告导出" + System.Environment.NewLine + "2. 仪器验证改进", AppHost.Field<MemoEdit>(form, "memoEditUpdateContent").Text);
+                Jobs.Click(AppHost.Field<HyperlinkLabelControl>(form, "simpleButtonIgnoreVersion"));
+            });
+            Assert.Equal("build: 10011", about);
+            Assert.Equal("1.0.12(build:10012)", manual);
+            Assert.Equal(10012, RepositoryCache.Instance.ReadGeneralSettings().Build);
+            Assert.False(new ViewModelMain().CheckVersionUpdate(out _, true));
+        }
+
+        /// <summary>
+        /// 立即更新: the package downloads with progress into PackageUpgrade, passes the MD5 check against getFileEtag and
+        /// goes to RunAppasAdmin, whose start fails on this non-program (the app's own message, no exit); a corrupted
+        /// package on the next try fails the check and is deleted with the message.
+        /// </summary>
+        [Fact]
+        public void UpdateDownloadsChecksAndReachesInstallerStart()
+        {
+            Assert.True(RepositoryUpdate.Instance.CheckVersionUpdate(out Versions version, false));
+            var update = new ViewModelUpdate(version);
+            var messages = new List<string>();
+            var captions = new List<string>();
+            update.MessageAction = Jobs.Record(messages);
+            update.UiState.UpdateBtnState.OnChanged += state => { lock (captions) captions.Add(state.Item2); };
+            string file = update.UiState.FileName.Value;
+            Assert.Equal(Path.GetFullPath(RepositoryCache.PackageUpgradePath), Path.GetDirectoryName(Path.GetFullPath(file)));
+
+            update.Update();
+            Jobs.Wait(() => messages.Count > 0, "the download and install");
+            Assert.Equal(new[] { "请允许来自未知发布者的应用对你的设备进行更改" }, messages);
+            Assert.Contains("正在下载(100)%", captions);
+            Assert.Equal(File.ReadAllBytes(Path.Combine(web.Dir, "packages", (string)web.Seed["versions"][0]["package2"])), File.ReadAllBytes(file));
+            Assert.True(update.UiState.UpdateBtnState.Value.Item1);
+
+            messages.Clear();
+            File.AppendAllText(file, "corrupt");
+            update.Update();
+            Assert.Equal(new[] { "安装包损坏，请重新下载！" }, messages);
+            Assert.False(File.Exists(file));
+        }
+
+        /// <summary>The automatic check offers the server's build only above the ignored (stored) build; the manual one always.</summary>
+        [Theory]
+        [InlineData(1, true, true)]
+        [InlineData(10011, true, true)]
+        [InlineData(10012, true, false)]
+        [InlineData(20000, true, false)]
+        [InlineData(20000, false, true)]
+        public void UpdateOfferedOnlyAboveIgnoredBuild(int ignored, bool checkIgnored, bool offered)
+        {
+            AppConfig.Instance.Build.Value = ignored;
+            Assert.Equal(offered, RepositoryUpdate.Instance.CheckVersionUpdate(out _, checkIgnored));
+        }
+
+        /// <summary>The MD5 check passes only a file whose lowercase MD5 equals getFileEtag's for the package URL.</summary>
+        [Fact]
+        public void Md5CheckRefusesChangedMissingOrUnknownPackage()
+        {
+            string package = (string)web.Seed["versions"][0]["package"], url = web.Url + "packages/" + package;
+            string file = Path.Combine(Path.GetTempPath(), "pkg-" + System.Guid.NewGuid().ToString("N"));
+            File.Copy(Path.Combine(web.Dir, "packages", package), file);
+            Assert.True(WebInterfaceHelper.CheckUpdateFileMD5(file, url));
+            Assert.False(WebInterfaceHelper.CheckUpdateFileMD5(file, web.Url + "packages/none.pkg"));
+            File.AppendAllText(file, " ");
+            Assert.False(WebInterfaceHelper.CheckUpdateFileMD5(file, url));
+            File.Delete(file);
+            Assert.False(WebInterfaceHelper.CheckUpdateFileMD5(file, url));
+        }
+    }
+}
