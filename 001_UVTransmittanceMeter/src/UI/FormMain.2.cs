@@ -587,14 +587,14 @@ namespace UV_TransmittanceMeter.UI
         /// <param name="e"></param>
         private void BarButtonItemInstrumentVerification_ItemClick(object sender, ItemClickEventArgs e)
         {
-            // Verification plans need a connected device, and a login when the view model asks for
-            // one; a cancelled login stops here.
+            // Verification plans need a connected device, and a login (with its Verification
+            // authority check) whenever no login holds that authority; a refused login stops here.
             if (!this._viewModel.UiState.DeviceConnected)
             {
                 FormShowHelper.ShowMessage("请先连接设备".ToMultiLanguage(), "提示".ToMultiLanguage());
                 return;
             }
-            if (this._viewModel.IsNeedLogin)
+            if (this._viewModel.IsNeedLogin || !Domain.UseCaseAuthorityJudge.Invoke("Verification"))
             {
                 if (FormShowHelper.ShowDialog(new FormLogin(), FormBorderStyle.FixedDialog) != DialogResult.OK)
                 {
