@@ -17,6 +17,7 @@ if [ -f "$dir/pids" ]; then kill $(cat "$dir/pids") 2>/dev/null || true; rm -f "
 [ "$stop" = 1 ] && exit 0
 mkdir -p "$dir"
 rm -f "$dir/in" && mkfifo "$dir/in"
+[ -L "$port" ] && rm -f "$port"   # a link left by a killed socat (never a real device)
 socat pty,raw,echo=0,link="$port",ignoreeof pty,raw,echo=0,link="$dir/dev",ignoreeof >"$dir/socat.log" 2>&1 &
 echo $! >"$dir/pids"
 for _ in $(seq 50); do [ -e "$port" ] && [ -e "$dir/dev" ] && break; sleep 0.1; done
