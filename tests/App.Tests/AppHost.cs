@@ -1,0 +1,83 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Runtime.ExceptionServices;
+using System.Threading;
+using System.Windows.Forms;
+using UV_TransmittanceMeter.Data.Repository;
+using Xunit;
+
+namespace App.Tests
+{
+    /// <summary>
+    /// Runs the app as Program.Main does (its own STA thread and message loop; the display comes from xvfb-run).
+    /// The app keeps its settings under HOME/UV-TransmittanceMeter/Setting; Mono reads HOME once per process, so
+    /// RepositoryCache's two settings files are pointed at a temp folder here instead. Touch AppHost (e.g. read
+    /// AppHost.Settings) before anything creates the app's AppConfig.
+    /// </summary>
+    public static class AppHost
+    {
+        public static readonly string Settings = Path.Combine(Path.GetTempPath(), "uvtm-settings-" + Guid.NewGuid().ToString("N"));
+
+        static AppHost()
+        {
+            Directory.CreateDirectory(Settings);
+            foreach (var (field, file) in new[] { ("_generalSettingsFilePath", "GeneralSettings.bin"), ("_verificationSchemesFilePath", "VerificationSchemes.bin") })
+                typeof(RepositoryCache).GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(RepositoryCache.Instance, Path.Combine(Settings, file));
+        }
+
+        /// <summary>A 127.0.0.1 URL nothing listens on: web calls fail at once instead of reaching a coded host.</summary>
+        public static string ClosedServerUrl()
+        {
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            return $"http://127.0.0.1:{port}/";
+        }
+
+        /// <summary>
+        /// Calls Program.Main on an STA thread, waits until its first window of type TForm is shown, runs check on
+        /// that window's thread, closes it and waits for Main to return. Exceptions from either thread are rethrown.
+        /// </summary>
+        public static void RunProgram<TForm>(Action<TForm> check, int timeoutMs = 60000) where TForm : Form
+        {
+            Exception error = null;
+            var main = typeof(UV_TransmittanceMeter.UI.FormMain).Assembly.GetType("UV_TransmittanceMeter.Program")
+                .GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public);
+            var thread = new Thread(() =>
+            {
+                try { main.Invoke(null, null); }
+                catch (Exception e) { error = e is TargetInvocationException t ? t.InnerException : e; }
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+
+            TForm form = null;
+            for (int waited = 0; form == null && error == null && waited < timeoutMs; waited += 100)
+            {
+                Thread.Sleep(100);
+                form = Application.OpenForms.OfType<TForm>().FirstOrDefault(f => f.IsHandleCreated && f.Visible);
+            }
+            if (form != null)
+            {
+                form.Invoke(new Action(() =>
+                {
+                    try { check(form); }
+                    catch (Exception e) { error = e; }
+                    finally { form.Close(); }
+                }));
+            }
+            Assert.True(thread.Join(timeoutMs), "the program did not end after its window closed");
+            if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
+            Assert.NotNull(form);
+        }
+
+        /// <summary>A private field of a form (its designer's controls and view model).</summary>
+        public static T Field<T>(object owner, string name) =>
+            (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+    }
+}
