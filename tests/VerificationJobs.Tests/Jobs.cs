@@ -58,6 +58,17 @@ namespace VerificationJobs.Tests
         public static void Click(Control control) =>
             typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
 
+        /// <summary>
+        /// Builds a form off the message loop and keeps the calling thread's synchronisation context: WinForms would
+        /// install its own there, and the app's async void jobs would then wait for a loop that never runs.
+        /// </summary>
+        public static T Build<T>(Func<T> create) where T : Form
+        {
+            var context = SynchronizationContext.Current;
+            try { return create(); }
+            finally { SynchronizationContext.SetSynchronizationContext(context); }
+        }
+
         /// <summary>Raises a bar item's click as the menu does.</summary>
         public static void ClickItem(object barItem) =>
             barItem.GetType().GetMethod("PerformClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(barItem, null);
