@@ -147,5 +147,93 @@ namespace VerificationJobs.Tests
             Assert.Equal(scheme.TransmittanceVerificationConfig.Samples[0].Spectrums, back.TransmittanceVerificationConfig.Samples[0].Spectrums);
             File.Delete(file);
         }
+
+        /// <summary>
+        /// 仪器验证 on a scheme: calibrate; the wavelength measurement finds the dips 0.3–0.4 nm above the standard
+        /// peaks (不合格 at ±0.3), the automatic offset (middle row) is -0.3 and applied they pass; transmittance, UPF and baseline measure
+        /// against the scheme; 下载至仪器 writes A0 + offset into the instrument's sensor coefficients.
+        /// </summary>
+        [Fact]
+        public void VerificationMeasuresAgainstSchemeAndDownloadsOffset()
+        {
+            var scheme = Scheme();
+            var vm = new ViewModelInstrumentVerification { MessageAction = Jobs.Record(messages, System.Windows.Forms.DialogResult.Yes) };
+            vm.LoadVerificationScheme(scheme);
+            Run(vm.Calibration, vm.UiState.Loading);
+            Run(() => vm.WavelengthMeasure(null), vm.UiState.Loading);
+            var wavelength = vm.UiState.WavelengthDataTable;
+            Assert.Equal(new[] { "334.9", "360.9", "387.0" }, Column(wavelength, "MeasureWavePark"));
+            Assert.Equal(new[] { "0.3", "0.3", "0.4" }, Column(wavelength, "DiffValue"));
+            Assert.Equal(new[] { "不合格", "不合格", "不合格" }, Column(wavelength, "Result"));
+            double offset = 0;
+            vm.AutoCalcWavelengthOffset(o => offset = o);
+            Assert.Equal(-0.3, offset, 6);
+            vm.SetWavelengthOffset(offset);
+            Assert.Equal(new[] { "334.6", "360.6", "386.7" }, Column(vm.UiState.WavelengthDataTable, "MeasureWavePark"));
+            Assert.Equal(new[] { "合格", "合格", "合格" }, Column(vm.UiState.WavelengthDataTable, "Result"));
+
+            Run(() => vm.TransmittanceMeasure(null), vm.UiState.Loading);
+            Run(() => vm.UpfMeasure(null), vm.UiState.Loading);
+            Run(() => vm.BaselineMeasure(null), vm.UiState.Loading);
+            Assert.Equal("合格", vm.UiState.TransmittanceDataTable.Rows[0]["Result"]);
+            Assert.Equal("合格", vm.UiState.UpfDataTable.Rows[0]["Result"]);
+            Assert.Equal(new[] { "76.41%", "不合格" }, new[] { vm.UiState.BaselineDataTable.Rows[0]["MeasureValue"], vm.UiState.BaselineDataTable.Rows[0]["Result"] });
+
+            double a0 = RepositoryDevice.Instance.ReadSenorData().Result.senorData.A0;
+            messages.Clear();
+            vm.DownloadCofficient(offset);
+            Jobs.Wait(() => messages.Count > 0, "the download");
+            Assert.Equal(new[] { "设置成功" }, messages);
+            var written = RepositoryDevice.Instance.ReadSenorData().Result.senorData;
+            Assert.Equal((a0 + offset, a0 + offset), (written.A0, written.REF_A0));
+            written.A0 = written.REF_A0 = a0;
+            RepositoryDevice.Instance.SetSenorData(written).Wait();
+        }
+
+        /// <summary>
+        /// 平均测量 (FormAverageMeasure's view model, two measurements) fills all four checks; FormReportInfo stores the
+        /// report header; XtraReportVerification carries header, device and every check's rows.
+        /// </summary>
+        [Fact]
+        public void AverageMeasureReportInfoAndReport()
+        {
+            var scheme = Scheme();
+            var vm = new ViewModelInstrumentVerification { MessageAction = Jobs.Record(messages, System.Windows.Forms.DialogResult.Yes) };
+            vm.LoadVerificationScheme(scheme);
+            Assert.False(vm.CheckWavelengthAverageMeasureEnable());
+            Run(vm.Calibration, vm.UiState.Loading);
+            Assert.True(vm.CheckWavelengthAverageMeasureEnable());
+            var average = new ViewModelAverageMeasure { Standard = scheme.Standard, MessageAction = Jobs.Record(messages) };
+            Run(average.Measure, average.UiState.Loading);
+            Run(average.Measure, average.UiState.Loading);
+            Assert.True(average.UiState.IsEnableDone);
+            Assert.Equal(2, average.UiState.DataTableMultiple.Rows.Count);
+            var result = average.GetAverageMeasureResult();
+            bool wavelengthDone = false;
+            vm.AddWavelengthMeasureResult(result, _ => wavelengthDone = true);
+            Jobs.Wait(() => wavelengthDone, "the wavelength result");
+            vm.AddTransmittanceMeasureResult(result);
+            vm.AddUpfMeasureResult(result);
+            vm.AddBaselineMeasureResult(result);
+            Assert.Equal(new[] { "请保持测量口对准空气，是否开始校准", "请先校准" }.OrderBy(m => m), messages.OrderBy(m => m));
+
+            var info = Jobs.Build(() => new FormReportInfo());
+            foreach (var (field, text) in new[] { ("textEditCompanyName", "检测中心"), ("textEditInstrumentName", "紫外透过率仪"), ("textEditInstrumentModel", "UPF660"),
+                                                  ("textEditOperation", "张三"), ("textEditReview", "李四") })
+                AppHost.Field<TextEdit>(info, field).Text = text;
+            Jobs.Click(AppHost.Field<SimpleButton>(info, "simpleButtonSure"));
+            Assert.Equal(("检测中心", "验证报告", "李四"), (AppConfig.Instance.ReportInfo.Value.CorporateName, AppConfig.Instance.ReportInfo.Value.ReportTitle, AppConfig.Instance.ReportInfo.Value.Audit));
+
+            var chart = new Bitmap(40, 30);
+            var texts = new List<string>();
+            void Collect(XRControl control) { texts.Add(control.Text); foreach (XRControl child in control.Controls) Collect(child); }
+            foreach (XRControl band in new XtraReportVerification(scheme, AppConfig.Instance.ReportInfo.Value, vm.DeviceInfo, chart, chart, chart, chart).Bands) Collect(band);
+            Assert.Contains("检测中心", texts);
+            Assert.Contains("验证报告", texts);
+            Assert.Contains("仪器序列号：SI-0001", texts);
+            Assert.Contains("审核：李四", texts);
+            foreach (var row in new[] { "透过率片", "UPF片", "基线平均值", "基线RMS", "测量值" }) Assert.Contains(row, texts);
+            Assert.Equal(7, texts.Count(t => t == "不合格" || t == "合格"));          // 3 peaks, 1 + 1 samples, baseline average and RMS
+        }
     }
 }
