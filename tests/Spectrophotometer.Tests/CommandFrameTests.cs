@@ -83,7 +83,7 @@ namespace Spectrophotometer.Tests
 
             var read = new PReadDeviceInfo(null);
             read.InitPackages();
-            Exchange(read, request => { var r = (byte[])send.SendPackages[request[3]].Clone(); r[1] = 0x10; return r; });
+            Exchange(read, request => { var r = (byte[])send.SendPackages[request[3]].Clone(); r[1] = 0x1A; return r; });
 
             Assert.Equal(4, read.SendPackages.Count);
             Assert.Equal(0x1234, read.Result.DeviceCode);
@@ -114,9 +114,9 @@ namespace Spectrophotometer.Tests
 
         public static IEnumerable<object[]> Replies => new[]
         {
-            new object[] { "device info reply", (Func<CmdBase>)(() => new PReadDeviceInfo(null)), Frame(0xBB, 0x10), true },
-            new object[] { "short frame", (Func<CmdBase>)(() => new PReadDeviceInfo(null)), Frame(0xBB, 0x10).Take(59).ToArray(), false },
-            new object[] { "another command's reply", (Func<CmdBase>)(() => new PReadDeviceInfo(null)), Frame(0xBB, 0x11), false },
+            new object[] { "device info reply", (Func<CmdBase>)(() => new PReadDeviceInfo(null)), Frame(0xBB, 0x1A), true },
+            new object[] { "short frame", (Func<CmdBase>)(() => new PReadDeviceInfo(null)), Frame(0xBB, 0x1A).Take(59).ToArray(), false },
+            new object[] { "another command's reply", (Func<CmdBase>)(() => new PReadDeviceInfo(null)), Frame(0xBB, 0x1B), false },
             new object[] { "measure frame with error status", (Func<CmdBase>)(() => new PSendMeasure(null)), Frame(0xBB, 0x14, 0x05, 0x01), false },
             new object[] { "UV reply without FF at [58]", (Func<CmdBase>)(() => new UV.PSendMeasure(null)), Frame(0xBB, 0x40, 0x01).Take(58).Concat(new byte[2]).ToArray(), false },
         };

@@ -8,7 +8,7 @@ using System.Runtime.InteropServices;
 namespace Spectrophotometer.CmdSerialPort
 {
     /// <summary>
-    /// 读取设备信息：请求 BB 10 00 idx，回复 BB 10 00 idx 在 [6..57] 带 52 字节，
+    /// 读取设备信息：请求 BB 1A 00 idx，回复 BB 1A 00 idx 在 [6..57] 带 52 字节，
     /// 按 idx 依次读取，直到凑满 168 字节的 StructDeviceInfo。
     /// </summary>
     public class PReadDeviceInfo : Cmd.ReadDeviceInfo
@@ -21,7 +21,7 @@ namespace Spectrophotometer.CmdSerialPort
 
         internal override bool Check(List<byte> buf)
         {
-            return buf.Count >= ReceiveLength && buf[0] == 0xBB && buf[1] == 0x10;
+            return buf.Count >= ReceiveLength && buf[0] == 0xBB && buf[1] == 0x1A;
         }
 
         internal override void Handle(byte[] buf)
@@ -51,7 +51,7 @@ namespace Spectrophotometer.CmdSerialPort
         {
             var cmd = new byte[SendLength];
             cmd[0] = 0xBB;
-            cmd[1] = 0x10;
+            cmd[1] = 0x1A;
             cmd[3] = (byte)packageIndex;
             cmd[SendLength - 2] = 0xFF;
             cmd[SendLength - 1] = CmdHelper.Sum(cmd);

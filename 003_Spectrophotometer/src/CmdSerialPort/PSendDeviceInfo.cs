@@ -6,8 +6,8 @@ using System.Collections.Generic;
 namespace Spectrophotometer.CmdSerialPort
 {
     /// <summary>
-    /// 写入设备信息：StructDeviceInfo 按 52 字节拆包，放在 BB 11 00 idx 帧的 [6] 起，
-    /// 最后一帧 idx=FF 表示结束；每帧回复 BB 11。
+    /// 写入设备信息：StructDeviceInfo 按 52 字节拆包，放在 BB 1B 00 idx 帧的 [6] 起，
+    /// 最后一帧 idx=FF 表示结束；每帧回复 BB 1B。
     /// </summary>
     public class PSendDeviceInfo : Cmd.SendDeviceInfo
     {
@@ -19,7 +19,7 @@ namespace Spectrophotometer.CmdSerialPort
 
         internal override bool Check(List<byte> buf)
         {
-            return buf.Count >= ReceiveLength && buf[0] == 0xBB && buf[1] == 0x11;
+            return buf.Count >= ReceiveLength && buf[0] == 0xBB && buf[1] == 0x1B;
         }
 
         internal override void Handle(byte[] buf)
@@ -35,7 +35,7 @@ namespace Spectrophotometer.CmdSerialPort
             {
                 var package = new byte[SendLength];
                 package[0] = 0xBB;
-                package[1] = 0x11;
+                package[1] = 0x1B;
                 package[3] = (byte)(i == packages.Count - 1 ? 0xFF : i);
                 Array.Copy(packages[i], 0, package, 6, packages[i].Length);
                 package[SendLength - 2] = 0xFF;

@@ -188,10 +188,11 @@ namespace InstrumentStandIn
             var r = Echo(q, 3);
             switch (q[1])
             {
-                case 0x10: r = Echo(q, 4); Load(r, "devinfo", q[3], 6, 52); break;    // device info, 52 B at [6]
-                case 0x11: if (q[3] != 0xFF) Store("devinfo", q[3], q, 6, 52); break;
+                case 0x1A: r = Echo(q, 4); Load(r, "devinfo", q[3], 6, 52); break;    // device info, 52 B at [6]
+                case 0x1B: if (q[3] != 0xFF) Store("devinfo", q[3], q, 6, 52); break;
+                case 0x10: case 0x11:                                                // multi-angle black / white calibration
                 case 0x12:                                                           // black (0x10) / white calibration
-                    if (q[2] == 0x10) blackTime = Now(); else whiteTime = Now();
+                    if ((q[1] == 0x12 ? q[2] : q[1]) == 0x10) blackTime = Now(); else whiteTime = Now();
                     sampleIn = false;
                     r[6] = 1;
                     break;
