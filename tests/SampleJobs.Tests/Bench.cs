@@ -53,7 +53,7 @@ namespace SampleJobs.Tests
             for (int i = 0; i < count; i++)
             {
                 int before = vm.UiState.MeasureResultItems.Count;
-                Task.Run(() => vm.Measure()).Wait();
+                if (Application.MessageLoop) vm.Measure(); else Task.Run(() => vm.Measure()).Wait();
                 for (int waited = 0; vm.UiState.MeasureResultItems.Count == before; waited += 50)
                 {
                     Assert.True(waited < 20000, "no measurement arrived");
@@ -61,6 +61,26 @@ namespace SampleJobs.Tests
                     Thread.Sleep(50);
                 }
             }
+        }
+
+        /// <summary>
+        /// AppHost.RunProgram with the server URL closed. Mono's WindowsFormsSynchronizationContext posts to one control
+        /// per AppDomain, made on the first UI thread, so after an earlier program run the app's awaits (save, exports)
+        /// would never resume: that control is pointed at this run's window first.
+        /// </summary>
+        public static void InMainWindow(Action<FormMain> check)
+        {
+            string url = Environment.GetEnvironmentVariable("UVTM_SERVER_URL");
+            Environment.SetEnvironmentVariable("UVTM_SERVER_URL", AppHost.ClosedServerUrl());
+            try
+            {
+                AppHost.RunProgram<FormMain>(form =>
+                {
+                    typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.Static | BindingFlags.NonPublic)?.SetValue(null, form);
+                    check(form);
+                });
+            }
+            finally { Environment.SetEnvironmentVariable("UVTM_SERVER_URL", url); }
         }
 
         /// <summary>Clicks a bar item as the user does (BarCheckItem toggles first).</summary>
@@ -77,8 +97,37 @@ namespace SampleJobs.Tests
                 Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.IsHandleCreated && match(f));
                 if (form != null) { form.Invoke(new Action(() => act(form))); return; }
             }
-            throw new TimeoutException("no window to answer");
+            throw new TimeoutException("no window to answer; open: " + string.Join(", ", Application.OpenForms.Cast<Form>()
+                .Select(f => f.GetType().Name + " " + string.Join("/", f.Controls.OfType<Label>().Select(l => l.Text)))));
         });
+
+        /// <summary>Fills in the next file dialog (Mono's save/open dialog) with path and accepts it.</summary>
+        public static Task FileDialog(string path) => Answer(f => f.GetType().Name == "DialogForm", f =>
+        {
+            var controls = All(f).ToList();
+            controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+            controls.OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
+        });
+
+        /// <summary>Closes the next message box containing text (with its first button); the task gives its whole text.</summary>
+        public static Task<string> Dismiss(string text)
+        {
+            string shown = null;
+            return Answer(Message(text), f =>
+            {
+                shown = string.Join("", f.Controls.OfType<Label>().Select(l => l.Text));
+                f.Controls.OfType<Button>().First().PerformClick();
+            }).ContinueWith(t => { t.Wait(); return shown; });
+        }
+
+        /// <summary>Keeps the calling UI thread's messages flowing until task ends (for async void handlers).</summary>
+        public static void Pump(Task task)
+        {
+            while (!task.IsCompleted) { Application.DoEvents(); Thread.Sleep(20); }
+            task.Wait();
+        }
+
+        static System.Collections.Generic.IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
 
         /// <summary>A message box whose text contains text.</summary>
         public static Func<Form, bool> Message(string text) => f => f.Controls.OfType<Label>().Any(l => l.Text.Contains(text));

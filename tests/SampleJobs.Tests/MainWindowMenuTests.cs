@@ -13,14 +13,6 @@ namespace SampleJobs.Tests
     /// <summary>The main window's menus, driven as the user clicks them (the app started as Program.Main starts it).</summary>
     public class MainWindowMenuTests
     {
-        static void InMainWindow(Action<FormMain> check)
-        {
-            string url = Environment.GetEnvironmentVariable("UVTM_SERVER_URL");
-            Environment.SetEnvironmentVariable("UVTM_SERVER_URL", AppHost.ClosedServerUrl());
-            try { AppHost.RunProgram(check); }
-            finally { Environment.SetEnvironmentVariable("UVTM_SERVER_URL", url); }
-        }
-
         /// <summary>
         /// Right-click 选择测试标准 and 设置→默认标准: each standard's item sets the selected sample's (or the default)
         /// standard and is the only one checked afterwards.
@@ -28,7 +20,7 @@ namespace SampleJobs.Tests
         [Fact]
         public void Standard_menus_check_the_chosen_standard()
         {
-            InMainWindow(form =>
+            Bench.InMainWindow(form =>
             {
                 var vm = AppHost.Field<ViewModelMain>(form, "_viewModel");
                 try
@@ -59,7 +51,7 @@ namespace SampleJobs.Tests
         [Fact]
         public void Window_menu_toggles_panels_and_language_menu_changes_captions()
         {
-            InMainWindow(form =>
+            Bench.InMainWindow(form =>
             {
                 var vm = AppHost.Field<ViewModelMain>(form, "_viewModel");
                 var item = AppHost.Field<BarCheckItem>(form, "barCheckItemWindowSpectrumTrans");

@@ -601,8 +601,9 @@ namespace UV_TransmittanceMeter.UI
             UiState.MeasureResultItemSelectIndex = -1;
             UiState.ProjectFileName = null;
             RefreshSampleResult();
-            // A new project always starts with one empty sample, which is selected.
+            // A new project always starts with one empty sample, which is selected, and nothing unsaved.
             CreateNewSample();
+            ChangeSavedState(true);
         }
 
         /// 创建新样品
