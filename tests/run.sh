@@ -5,18 +5,19 @@ set -euo pipefail
 cd "$(dirname "$0")/.."
 export MONO_IOMAP=all
 dotnet build UVTransmittanceMeter.slnx -nologo -v q -clp:ErrorsOnly
-preload=()
+home=$(mktemp -d)   # the app keeps its settings and downloads under HOME: the tests get their own
+runenv=(env "HOME=$home")
 if [ -f stubs/Instrument/ptyfix.c ]; then
   mkdir -p stubs/Instrument/bin
   gcc -shared -fPIC -o stubs/Instrument/bin/libptyfix.so stubs/Instrument/ptyfix.c -ldl
-  preload=(env "LD_PRELOAD=$PWD/stubs/Instrument/bin/libptyfix.so")
+  runenv+=("LD_PRELOAD=$PWD/stubs/Instrument/bin/libptyfix.so")
 fi
 runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 log=$(mktemp)
 status=0
-xvfb-run -a -s "-screen 0 1600x1000x24" "${preload[@]}" mono "$runner" tests/*/bin/Debug/*.Tests.dll -noshadow -parallel none 2>&1 | tee "$log" || status=$?
+xvfb-run -a -s "-screen 0 1600x1000x24" "${runenv[@]}" mono "$runner" tests/*/bin/Debug/*.Tests.dll -noshadow -parallel none 2>&1 | tee "$log" || status=$?
 awk '/Total: +[0-9]+, Errors: +[0-9]+, Failed: +[0-9]+, Skipped: +[0-9]+/ && !/GRAND TOTAL/ {
        gsub(/,/, ""); for (i = 1; i <= NF; i++) { if ($i == "Total:") t += $(i+1); if ($i == "Errors:") e += $(i+1); if ($i == "Failed:") f += $(i+1); if ($i == "Skipped:") s += $(i+1) } }
      END { printf "%d passed, %d failed, %d skipped\n", t - e - f - s, f + e, s }' "$log"
-rm -f "$log"
+rm -rf "$log" "$home"
 exit "$status"
