@@ -142,9 +142,9 @@ namespace MeasureJobs.Tests
         /// <summary>
         /// 操作→连接设备 as a user does it: picks the port's row in FormDeviceConnect, clicks 连接, lets check look at
         /// the dialog and closes it. Returns the failure message when no instrument answers, else answers the
-        /// calibration prompt that follows a connection with calibrate.
+        /// calibration prompt that follows a connection with calibrate (yes: the timer then has nothing to ask).
         /// </summary>
-        static string Connect(FormMain form, string port, Action<FormDeviceConnect> check = null, DialogResult calibrate = DialogResult.No)
+        static string Connect(FormMain form, string port, Action<FormDeviceConnect> check = null, DialogResult calibrate = DialogResult.Yes)
         {
             string failure = null;
             WhenShown<FormDeviceConnect>(dialog =>
@@ -163,7 +163,8 @@ namespace MeasureJobs.Tests
             if (failure == null)
             {
                 Answer(calibrate, out var prompt);
-                Pump(() => prompt() != null);
+                var main = AppHost.Field<ViewModelMain>(form, "_viewModel");
+                Pump(() => prompt() != null && !AppHost.Field<bool>(main, "_isHandler"));
             }
             return failure;
         }
@@ -210,7 +211,7 @@ namespace MeasureJobs.Tests
                 app.Run((form, main) =>
                 {
                     var before = DateTimeOffset.Now.AddSeconds(-1);
-                    Connect(form, standIn.Port, calibrate: DialogResult.Yes);
+                    Connect(form, standIn.Port);
                     Func<InstrumentCalibration> stored = () => AppConfig.Instance.InstrumentCalibrations.Value.SingleOrDefault(c => c.SerialNumber == "SI-0001");
                     Pump(() => stored()?.LastCalibrationTime >= before);
                     Assert.False(main.CheckCalibration());
@@ -224,10 +225,11 @@ namespace MeasureJobs.Tests
                     Assert.Equal(3 * 3600, stored().CalibrationIntervalSecond);
 
                     stored().LastCalibrationTime = DateTimeOffset.Now.AddHours(-3);
-                    Answer(DialogResult.No, out var prompt);
+                    Answer(DialogResult.Yes, out var prompt);
                     AppHost.Field<Timer>(form, "timerCheckCalibrationTime").Interval = 100;
-                    Pump(() => prompt() != null);
+                    Pump(() => prompt() != null && !main.CheckCalibration());
                     Assert.Equal("请保持测量口对准空气，是否开始校准", prompt());
+                    AppHost.Field<Timer>(form, "timerCheckCalibrationTime").Interval = 10000;
                 });
         }
     
