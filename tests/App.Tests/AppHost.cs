@@ -66,6 +66,9 @@ namespace App.Tests
             {
                 form.Invoke(new Action(() =>
                 {
+                    // Mono's WinForms keeps one invoke target per app domain, made on the first UI thread: a later
+                    // program run in the same domain points it at its own window, or the app's awaits never resume.
+                    typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.Static | BindingFlags.NonPublic)?.SetValue(null, form);
                     try { check(form); }
                     catch (Exception e) { error = e; }
                     finally { form.Close(); }

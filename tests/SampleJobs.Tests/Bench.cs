@@ -64,9 +64,7 @@ namespace SampleJobs.Tests
         }
 
         /// <summary>
-        /// AppHost.RunProgram with the server URL closed. Mono's WindowsFormsSynchronizationContext posts to one control
-        /// per AppDomain, made on the first UI thread, so after an earlier program run the app's awaits (save, exports)
-        /// would never resume: that control is pointed at this run's window first.
+        /// AppHost.RunProgram with the server URL closed.
         /// </summary>
         public static void InMainWindow(Action<FormMain> check)
         {
@@ -74,11 +72,7 @@ namespace SampleJobs.Tests
             Environment.SetEnvironmentVariable("UVTM_SERVER_URL", AppHost.ClosedServerUrl());
             try
             {
-                AppHost.RunProgram<FormMain>(form =>
-                {
-                    typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.Static | BindingFlags.NonPublic)?.SetValue(null, form);
-                    check(form);
-                });
+                AppHost.RunProgram(check);
             }
             finally { Environment.SetEnvironmentVariable("UVTM_SERVER_URL", url); }
         }
