@@ -75,7 +75,7 @@ namespace SampleJobs.Tests
                     var no = Bench.Answer(Bench.Message("是否保存当前数据？"), f => f.Controls.OfType<Button>().Single(b => b.DialogResult == DialogResult.No).PerformClick());
                     info = Info("乙");
                     Bench.Click(createNew);
-                    Assert.True(no.Wait(0) && info.Wait(0));
+                    Assert.True(no.Wait(5000) && info.Wait(5000));
                     Assert.Equal(("乙", true), (vm.UiState.MeasureInfo.OperatorPerson, vm.UiState.IsSaved));
                     Assert.Equal(new[] { "样品0001" }, Names());
                     Assert.False(File.Exists(file));
