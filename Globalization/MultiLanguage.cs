@@ -10,7 +10,7 @@ namespace Globalization
     public static class MultiLanguage
     {
         /// 语言文件所在目录（程序目录下的 Language）
-        public static readonly string LanguageDirectory = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Language");
+        private static readonly string LanguageDirectory = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Language");
 
         /// 按当前语言转换文本，找不到时原样返回
         public static string ToMultiLanguage(string key)
