@@ -1,11 +1,11 @@
 using System;
+using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Text;
-using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using App.Tests;
 using DevExpress.XtraBars;
@@ -66,12 +66,19 @@ namespace SampleJobs.Tests
                             Assert.Equal(vm.UiState.MeasureResultItems[0].Spectrums.Count, sheet.LastRowNum);
                         }
 
+                    // The PDF's text as a reader gets it (poppler's pdftotext): Latin letters and digits need the font too.
+                    var sample = vm.UiState.SampleResultItemSelect;
                     foreach (var item in new[] { "barButtonItemExportPDFAll", "barButtonItemExportPDFCurrent" })
                     {
-                        string pdf = Encoding.ASCII.GetString(File.ReadAllBytes(Export(item, item + ".pdf")));
+                        string path = Export(item, item + ".pdf");
+                        string pdf = Encoding.ASCII.GetString(File.ReadAllBytes(path));
                         Assert.StartsWith("%PDF", pdf);
                         Assert.Matches("/FontFile2", pdf);
-                        Assert.True(Regex.Matches(pdf, @"/Type\s*/Page\b").Count >= 1);
+                        var pdftotext = Process.Start(new ProcessStartInfo("pdftotext", $"\"{path}\" -") { UseShellExecute = false, RedirectStandardOutput = true });
+                        string text = pdftotext.StandardOutput.ReadToEnd();
+                        pdftotext.WaitForExit();
+                        Assert.Contains(sample.Name, text);
+                        Assert.Contains(sample.AvgUPF, text);
                     }
 
                     string pages = null;
