@@ -3,6 +3,7 @@ using System.Linq;
 using App.Tests;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Docking;
+using Globalization;
 using UV_TransmittanceMeter.App;
 using UV_TransmittanceMeter.Data.Entity;
 using UV_TransmittanceMeter.UI;
@@ -11,7 +12,7 @@ using Xunit;
 namespace SampleJobs.Tests
 {
     /// <summary>The main window's menus, driven as the user clicks them (the app started as Program.Main starts it).</summary>
-    public class MainWindowMenuTests
+    public class MainWindowMenuTests : IClassFixture<ConnectedInstrument>
     {
         /// <summary>
         /// Right-click 选择测试标准 and 设置→默认标准: each standard's item sets the selected sample's (or the default)
@@ -46,32 +47,41 @@ namespace SampleJobs.Tests
 
         /// <summary>
         /// 窗口: unticking an item hides its dock panel and ticking shows it again; 语言: English and back to 中文
-        /// change the window title and the menu captions through the language files.
+        /// change the window title and the menu captions through the language files (the spectrum caption keeps the
+        /// sample's name), and the next start of the program comes up in the language chosen before.
         /// </summary>
         [Fact]
         public void Window_menu_toggles_panels_and_language_menu_changes_captions()
         {
-            Bench.InMainWindow(form =>
+            string Captions(FormMain form) => string.Join("|", form.Text, AppHost.Field<BarSubItem>(form, "barSubItemFile").Caption,
+                AppHost.Field<BarLargeButtonItem>(form, "barLargeButtonItemInputMeasureInfo").Caption, AppHost.Field<DockPanel>(form, "dockPanelSpectrumTrans").Text);
+            try
             {
-                var vm = AppHost.Field<ViewModelMain>(form, "_viewModel");
-                var item = AppHost.Field<BarCheckItem>(form, "barCheckItemWindowSpectrumTrans");
-                var panel = AppHost.Field<DockPanel>(form, "dockPanelSpectrumTrans");
-                Bench.Click(item);
-                Assert.Equal((DockVisibility.Hidden, false), (panel.Visibility, vm.UiState.IsShowWindowSpectrumTrans));
-                Bench.Click(item);
-                Assert.Equal((DockVisibility.Visible, true), (panel.Visibility, vm.UiState.IsShowWindowSpectrumTrans));
-
-                string Captions() => string.Join("|", form.Text, AppHost.Field<BarSubItem>(form, "barSubItemFile").Caption,
-                    AppHost.Field<BarLargeButtonItem>(form, "barLargeButtonItemInputMeasureInfo").Caption, panel.Text);
-                try
+                Bench.InMainWindow(form =>
                 {
+                    var vm = AppHost.Field<ViewModelMain>(form, "_viewModel");
+                    var item = AppHost.Field<BarCheckItem>(form, "barCheckItemWindowSpectrumTrans");
+                    var panel = AppHost.Field<DockPanel>(form, "dockPanelSpectrumTrans");
+                    Bench.Click(item);
+                    Assert.Equal((DockVisibility.Hidden, false), (panel.Visibility, vm.UiState.IsShowWindowSpectrumTrans));
+                    Bench.Click(item);
+                    Assert.Equal((DockVisibility.Visible, true), (panel.Visibility, vm.UiState.IsShowWindowSpectrumTrans));
+
+                    Bench.Measure(vm);
                     Bench.Click(AppHost.Field<BarCheckItem>(form, "barCheckItemChangeLanEn"));
-                    Assert.Equal("UV Transmittance Meter|File|Enter Info|Spectral Transmittance", Captions());
+                    Assert.Equal("UV Transmittance Meter|File|Enter Info|Spectral Transmittance-样品0001", Captions(form));
                     Assert.False(AppHost.Field<BarCheckItem>(form, "barCheckItemChangeLanZh").Checked);
-                }
-                finally { Bench.Click(AppHost.Field<BarCheckItem>(form, "barCheckItemChangeLanZh")); }
-                Assert.Equal("紫外透过率仪|文件|输入信息|光谱透过率", Captions());
-            });
+                });
+                GlobalLanguage.Language = EnumLanguage.ZH;   // as in a new process: the start alone sets the language
+                Bench.InMainWindow(form =>
+                {
+                    Assert.Equal("UV Transmittance Meter|File|Enter Info|Spectral Transmittance-", Captions(form));
+                    Assert.True(AppHost.Field<BarCheckItem>(form, "barCheckItemChangeLanEn").Checked);
+                    Bench.Click(AppHost.Field<BarCheckItem>(form, "barCheckItemChangeLanZh"));
+                    Assert.Equal("紫外透过率仪|文件|输入信息|光谱透过率-", Captions(form));
+                });
+            }
+            finally { AppConfig.Instance.Language.Value = GlobalLanguage.Language = EnumLanguage.ZH; }
         }
     }
 }

@@ -192,7 +192,8 @@ namespace UV_TransmittanceMeter.UI
         public FormMain()
         {
             InitializeComponent();
-          
+            // The language kept in the settings (AppConfig.Language) is the one the program starts in.
+            Language = _viewModel.UiState.Language;
         }
 
         /// <summary>
@@ -275,7 +276,7 @@ namespace UV_TransmittanceMeter.UI
             dockPanelMeasureInfo.Text = "测量信息".ToMultiLanguage();
             dockPanelMultipleSample.Text = "多种样品测试结果".ToMultiLanguage();
             dockPanelMultipleMeasure.Text = "多次测试结果".ToMultiLanguage();
-            dockPanelSpectrumTrans.Text = "光谱透过率".ToMultiLanguage();
+            dockPanelSpectrumTrans.Text = "光谱透过率".ToMultiLanguage() + "-" + _viewModel.UiState.SampleResultItemSelect?.Name;
             dockPanelStatisticalMeasureResults.Text = "统计测试结果".ToMultiLanguage();
             dockPanelCurrentMeasureResult.Text = "本次测试结果".ToMultiLanguage();
             #endregion

@@ -391,7 +391,7 @@ namespace UV_TransmittanceMeter.UI
             }
             else
             {
-                MessageAction?.Invoke(MultiLanguage.ToMultiLanguage("测量失败") + "：" + message, null,
+                MessageAction?.Invoke(MultiLanguage.ToMultiLanguage("校准失败") + "：" + message, null,
                     new[] {System.Windows.Forms.DialogResult.OK}, 0
                 );
             }
@@ -687,6 +687,7 @@ namespace UV_TransmittanceMeter.UI
         public void ChangeLanguage(EnumLanguage language)
         {
             UiState.Language = language;
+            AppConfig.Instance.Language.Value = language;
         }
 
         /// 改变样品标准
