@@ -4,6 +4,7 @@ using Spectrophotometer.SerialPorts;
 using Spectrophotometer.Structs;
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Text;
 using System.Threading.Tasks;
@@ -239,6 +240,28 @@ namespace Spectrophotometer.Tests
             var read = await device.MultiAngle.ReadWaveLengthAsync();
             Assert.True(read.Success);
             Assert.Equal((10f, 400.0, 10.0, 395.0), (read.WaveLength.Bokuan, read.WaveLength.A0, read.WaveLength.B1, read.WaveLength.REF_A0));
+        }
+
+        /// <summary>DFU on, a firmware file of two 1 KB blocks (18 packets each) sent with its progress, DFU off.</summary>
+        [Fact]
+        public async Task Firmware_upgrade_in_DFU_mode_reports_progress_and_the_link_answers_after()
+        {
+            var file = Path.GetTempFileName();
+            File.WriteAllBytes(file, Enumerable.Range(0, 1500).Select(i => (byte)i).ToArray());
+            var progress = new List<(long, long)>();
+            ProgressBarEventHandler handler = (total, index) => progress.Add((total, index));
+            DeviceEventHandler.ProgressBar += handler;
+            try
+            {
+                Assert.True((await device.SendDeviceDFU(true)).Success);
+                var upgrade = await device.SendUpgradeFirmware(File.ReadAllBytes(file), 0);
+                Assert.True(upgrade.Success, upgrade.Message);
+                Assert.True((await device.SendDeviceDFU(false)).Success);
+            }
+            finally { DeviceEventHandler.ProgressBar -= handler; File.Delete(file); }
+            Assert.Equal(Enumerable.Range(0, 36).Select(i => (36L, (long)i)), progress);
+            var info = await device.ReadDeviceInfo();
+            Assert.True(info.Success, info.Message);
         }
 
         [Fact]

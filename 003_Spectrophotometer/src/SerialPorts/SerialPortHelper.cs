@@ -33,6 +33,8 @@ namespace Spectrophotometer.SerialPorts
         private Stopwatch stopwatch_WaitForResponse = new Stopwatch();
         ///<summary>数据锁</summary>
         private object olock = new object();
+        ///<summary>Mono 读取循环的标记：Open 新建，Close 清除</summary>
+        private object readLoop;
 
         public SerialPortHelper(DeviceInfo deviceInfo)
         {
@@ -69,16 +71,19 @@ namespace Spectrophotometer.SerialPorts
             // listeners behind.
             serialPort.DataReceived += serialPort_DataReceived;
             serialPort.ErrorReceived += SerialPort_ErrorReceived;
-            // Mono never raises DataReceived: poll the port and call the same handler while it is open.
+            // Mono never raises DataReceived: poll the port and call the same handler until Close; a ReOpen
+            // closes the port for a moment (BytesToRead then throws) and the same loop reads on.
             if (Type.GetType("Mono.Runtime") != null)
             {
                 var port = serialPort;
+                var loop = readLoop = new object();
                 Task.Run(async () =>
                 {
-                    while (port.IsOpen)
+                    while (readLoop == loop)
                     {
-                        if (port.BytesToRead > 0) serialPort_DataReceived(port, null);
-                        else await Task.Delay(10);
+                        try { if (port.BytesToRead > 0) { serialPort_DataReceived(port, null); continue; } }
+                        catch (Exception) { }
+                        await Task.Delay(10);
                     }
                 });
             }
@@ -124,6 +129,7 @@ namespace Spectrophotometer.SerialPorts
         /// <exception cref="Exception"></exception>
         public void Close()
         {
+            readLoop = null;
             try
             {
                 if (serialPort != null)
