@@ -140,12 +140,13 @@ namespace DevExpress.XtraGrid
 
         protected override void OnCellMouseDown(DataGridViewCellMouseEventArgs e)
         {
-            _userInput = true;
             // A right click focuses the row under the mouse too (before the MouseClick that opens a context menu).
             if (e.Button == MouseButtons.Right && e.RowIndex >= 0 && e.ColumnIndex >= 0) CurrentCell = Rows[e.RowIndex].Cells[e.ColumnIndex];
             base.OnCellMouseDown(e);
         }
 
+        // Mono's DataGridView moves the current cell in OnMouseDown, before OnCellMouseDown, and a click need not focus the grid.
+        protected override void OnMouseDown(MouseEventArgs e) { _userInput = true; base.OnMouseDown(e); }
         protected override void OnMouseUp(MouseEventArgs e) { base.OnMouseUp(e); _userInput = false; }
         protected override void OnKeyDown(KeyEventArgs e) { _userInput = true; base.OnKeyDown(e); _userInput = false; }
 

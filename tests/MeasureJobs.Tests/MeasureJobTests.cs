@@ -11,7 +11,6 @@ using DevExpress.XtraBars;
 using DevExpress.XtraCharts;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
-using DevExpress.XtraGrid.Views.Grid;
 using Spectrophotometer.Tests;
 using UV_TransmittanceMeter.App;
 using UV_TransmittanceMeter.Data.Entity;
@@ -140,7 +139,7 @@ namespace MeasureJobs.Tests
         static T Item<T>(FormMain form, string name) where T : BarItem => AppHost.Field<T>(form, name);
 
         /// <summary>
-        /// 操作→连接设备 as a user does it: picks the port's row in FormDeviceConnect, clicks 连接, lets check look at
+        /// 操作→连接设备 as a user does it: clicks the port's row in FormDeviceConnect, clicks 连接, lets check look at
         /// the dialog and closes it. Returns the failure message when no instrument answers, else answers the
         /// calibration prompt that follows a connection with calibrate (yes: the timer then has nothing to ask).
         /// </summary>
@@ -150,7 +149,11 @@ namespace MeasureJobs.Tests
             WhenShown<FormDeviceConnect>(dialog =>
             {
                 var ports = AppHost.Field<ViewModelDeviceConnect>(dialog, "_viewModel").UiState.PortNames;
-                AppHost.Field<GridView>(dialog, "gridViewSerialPort").FocusedRowHandle = Array.IndexOf(ports, port);
+                var grid = AppHost.Field<GridControl>(dialog, "gridControlSerialPort");
+                AppHost.Field<SimpleButton>(dialog, "simpleButtonRefresh").Focus();   // the grid does not hold the focus
+                var cell = grid.GetCellDisplayRectangle(0, Array.IndexOf(ports, port), false);
+                foreach (var press in new[] { "OnMouseDown", "OnMouseUp" })
+                    grid.GetType().GetMethod(press, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Left, 1, cell.X + 2, cell.Y + 2, 0) });
                 var answer = Answer(DialogResult.OK, out var message);
                 AppHost.Field<SimpleButton>(dialog, "simpleButtonConnect").PerformClick();
                 Pump(() => AppHost.Field<PanelControl>(dialog, "panelControlDeviceInfo").Visible || message() != null, 30000);
@@ -172,12 +175,13 @@ namespace MeasureJobs.Tests
         /// <summary>
         /// Connect: the dialog lists the stand-in's port and shows model, serial number and versions; the status bar
         /// turns to connected and the UPF660's standards are offered; the button then disconnects. A port without
-        /// an instrument shows the failure.
+        /// an instrument shows the failure. Another instrument, listed too, need not take the first row from it.
         /// </summary>
         [Fact]
         public void ConnectShowsDeviceAndSecondClickDisconnects()
         {
             using (var standIn = new StandIn())
+            using (new StandIn())
                 app.Run((form, main) =>
                 {
                     Connect(form, standIn.Port, dialog =>
