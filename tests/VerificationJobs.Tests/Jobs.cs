@@ -42,15 +42,15 @@ namespace VerificationJobs.Tests
             return form;
         }
 
-        /// <summary>The text of a message window (FormShowHelper.ShowMessage), and closes it with its first button.</summary>
-        public static string AnswerMessage(int timeoutMs = 30000)
+        /// <summary>The text of a message window (FormShowHelper.ShowMessage, over owner when given), and closes it with its first button.</summary>
+        public static string AnswerMessage(int timeoutMs = 30000, Form owner = null)
         {
             string text = null;
             Answer<Form>(f =>
             {
                 text = string.Join("\n", f.Controls.OfType<Label>().Select(l => l.Text));
                 f.Controls.OfType<Button>().First().PerformClick();
-            }, f => f.GetType() == typeof(Form) && f.Controls.OfType<Button>().Any(), timeoutMs);
+            }, f => f.GetType() == typeof(Form) && f.Controls.OfType<Button>().Any() && (owner == null || f.Owner == owner), timeoutMs);
             return text;
         }
 

@@ -2,13 +2,14 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Threading;
+using System.Threading.Tasks;
+using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using UV_TransmittanceMeter.App;
 using UV_TransmittanceMeter.Data.Repository;
 using UV_TransmittanceMeter.Tool;
 using UV_TransmittanceMeter.UI;
-using WebAPI.Tables;
 using App.Tests;
 using WebAPI.Tests;
 using Xunit;
@@ -59,34 +60,58 @@ namespace VerificationJobs.Tests
         }
 
         /// <summary>
-        /// 立即更新: the package downloads with progress into PackageUpgrade, passes the MD5 check against getFileEtag and
-        /// goes to RunAppasAdmin, whose start fails on this non-program (the app's own message, no exit); a corrupted
-        /// package on the next try fails the check and is deleted with the message.
+        /// 立即更新 in the window 帮助→检测新版本 opened (on its worker thread, the main window waiting): the package
+        /// downloads with progress on the button into PackageUpgrade, passes the MD5 check against getFileEtag and goes to
+        /// RunAppasAdmin, whose start fails on this non-program (the app's message, in that window, no exit); a corrupted
+        /// package on the next try fails the check and is deleted with the message; the try after downloads it again.
         /// </summary>
         [Fact]
         public void UpdateDownloadsChecksAndReachesInstallerStart()
         {
-            Assert.True(RepositoryUpdate.Instance.CheckVersionUpdate(out Versions version, false));
-            var update = new ViewModelUpdate(version);
+            AppConfig.Instance.Build.Value = 10012;                          // no update window at start
             var messages = new List<string>();
             var captions = new List<string>();
-            update.MessageAction = Jobs.Record(messages);
-            update.UiState.UpdateBtnState.OnChanged += state => { lock (captions) captions.Add(state.Item2); };
-            string file = update.UiState.FileName.Value;
-            Assert.Equal(Path.GetFullPath(RepositoryCache.PackageUpgradePath), Path.GetDirectoryName(Path.GetFullPath(file)));
-
-            update.Update();
-            Jobs.Wait(() => messages.Count > 0, "the download and install");
-            Assert.Equal(new[] { "请允许来自未知发布者的应用对你的设备进行更改" }, messages);
+            string file = Path.Combine(RepositoryCache.PackageUpgradePath, "UpgradePackage_1.0.12.exe");
+            byte[] package = File.ReadAllBytes(Path.Combine(web.Dir, "packages", (string)web.Seed["versions"][0]["package2"]));
+            AppHost.RunProgram<FormMain>(main =>
+            {
+                var task = Task.Run(() =>
+                {
+                    SimpleButton button = null;
+                    var update = Jobs.Answer<FormUpdate>(f =>
+                    {
+                        button = AppHost.Field<SimpleButton>(f, "simpleButtonUpdate");
+                        button.TextChanged += (s, e) => { lock (captions) captions.Add(button.Text); };
+                    });
+                    // clicks from the window's message loop, as the mouse does (an invoked click gets its thread's context back after it)
+                    void Update() => update.BeginInvoke(new System.Action(() =>
+                    {
+                        var timer = new System.Windows.Forms.Timer { Interval = 1 };
+                        timer.Tick += (s, e) => { timer.Dispose(); button.PerformClick(); };
+                        timer.Start();
+                    }));
+                    string Message() => Jobs.AnswerMessage(owner: update);
+                    try
+                    {
+                        Update();
+                        messages.Add(Message());
+                        Assert.Equal(package, File.ReadAllBytes(file));
+                        File.AppendAllText(file, "corrupt");
+                        Update();
+                        messages.Add(Message());
+                        Assert.False(File.Exists(file));
+                        Update();
+                        messages.Add(Message());
+                        Assert.Equal(package, File.ReadAllBytes(file));
+                        Jobs.Wait(() => button.Enabled, "the button enabled again");
+                    }
+                    finally { update.Invoke(new System.Action(update.Close)); }
+                });
+                Jobs.ClickItem(AppHost.Field<BarLargeButtonItem>(main, "barLargeButtonItemCheckNewVersion"));
+                task.Wait();
+            });
+            Assert.Equal(new[] { "请允许来自未知发布者的应用对你的设备进行更改", "安装包损坏，请重新下载！", "请允许来自未知发布者的应用对你的设备进行更改" }, messages);
             Assert.Contains("正在下载(100)%", captions);
-            Assert.Equal(File.ReadAllBytes(Path.Combine(web.Dir, "packages", (string)web.Seed["versions"][0]["package2"])), File.ReadAllBytes(file));
-            Assert.True(update.UiState.UpdateBtnState.Value.Item1);
-
-            messages.Clear();
-            File.AppendAllText(file, "corrupt");
-            update.Update();
-            Assert.Equal(new[] { "安装包损坏，请重新下载！" }, messages);
-            Assert.False(File.Exists(file));
         }
 
         /// <summary>The automatic check offers the server's build only above the ignored (stored) build; the manual one always.</summary>

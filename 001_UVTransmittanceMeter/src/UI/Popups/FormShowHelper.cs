@@ -3,7 +3,9 @@ global using Popups; // 有几个窗体不写 using 就用 Popups 里的类
 using System;
 using System.Drawing;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
+using Timer = System.Windows.Forms.Timer;
 using Globalization;
 
 namespace Popups
@@ -62,7 +64,35 @@ namespace Popups
                     form.MinimizeBox = false;
                 }
                 form.StartPosition = FormStartPosition.CenterScreen;
-                return form.ShowDialog();
+                if (Type.GetType("Mono.Runtime") == null)
+                    return form.ShowDialog();
+                // Mono 的 WindowsFormsSynchronizationContext 把 Post 都送到第一个界面线程，它可能正等着这个对话框：打开期间
+                // 本线程 Post 的工作交给对话框自己；Mono 每建一个控件都会装回它的上下文，所以打开期间不自动装。
+                var context = SynchronizationContext.Current;
+                bool autoInstall = WindowsFormsSynchronizationContext.AutoInstall;
+                WindowsFormsSynchronizationContext.AutoInstall = false;
+                SynchronizationContext.SetSynchronizationContext(new DialogContext(form, context));
+                try { return form.ShowDialog(); }
+                finally
+                {
+                    WindowsFormsSynchronizationContext.AutoInstall = autoInstall;
+                    SynchronizationContext.SetSynchronizationContext(context);
+                }
+            }
+        }
+
+        /// <summary>对话框的同步上下文：Post 到对话框的线程；窗口句柄已不在（关闭后）时交给原来的上下文。</summary>
+        private class DialogContext : SynchronizationContext
+        {
+            private readonly Form _form;
+            private readonly SynchronizationContext _previous;
+
+            public DialogContext(Form form, SynchronizationContext previous) { _form = form; _previous = previous ?? new SynchronizationContext(); }
+
+            public override void Post(SendOrPostCallback d, object state)
+            {
+                try { _form.BeginInvoke(d, state); }
+                catch (InvalidOperationException) { _previous.Post(d, state); }
             }
         }
 
