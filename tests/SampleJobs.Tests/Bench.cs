@@ -47,14 +47,15 @@ namespace SampleJobs.Tests
         }
 
         /// <summary>操作→测试样品 on the selected sample, count times: ViewModelMain.Measure (async void) run off any
-        /// synchronisation context, waiting until its test row appears.</summary>
+        /// synchronisation context, waiting until its test row appears and the job has ended (a click before then is
+        /// ignored).</summary>
         public static void Measure(ViewModelMain vm, int count = 1)
         {
             for (int i = 0; i < count; i++)
             {
                 int before = vm.UiState.MeasureResultItems.Count;
                 if (Application.MessageLoop) vm.Measure(); else Task.Run(() => vm.Measure()).Wait();
-                for (int waited = 0; vm.UiState.MeasureResultItems.Count == before; waited += 50)
+                for (int waited = 0; vm.UiState.MeasureResultItems.Count == before || AppHost.Field<bool>(vm, "_isHandler"); waited += 50)
                 {
                     Assert.True(waited < 20000, "no measurement arrived");
                     if (Application.MessageLoop) Application.DoEvents();
