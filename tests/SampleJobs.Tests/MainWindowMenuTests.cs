@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Windows.Forms;
 using App.Tests;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Docking;
@@ -47,8 +48,8 @@ namespace SampleJobs.Tests
 
         /// <summary>
         /// 窗口: unticking an item hides its dock panel and ticking shows it again; 语言: English and back to 中文
-        /// change the window title and the menu captions through the language files (the spectrum caption keeps the
-        /// sample's name), and the next start of the program comes up in the language chosen before.
+        /// change the window title, the menu captions and the Yes/No buttons of a question through the language files (the
+        /// spectrum caption keeps the sample's name), and the next start of the program comes up in the language chosen before.
         /// </summary>
         [Fact]
         public void Window_menu_toggles_panels_and_language_menu_changes_captions()
@@ -71,6 +72,16 @@ namespace SampleJobs.Tests
                     Bench.Click(AppHost.Field<BarCheckItem>(form, "barCheckItemChangeLanEn"));
                     Assert.Equal("UV Transmittance Meter|File|Enter Info|Spectral Transmittance-样品0001", Captions(form));
                     Assert.False(AppHost.Field<BarCheckItem>(form, "barCheckItemChangeLanZh").Checked);
+
+                    string buttons = null;
+                    var no = Bench.Answer(Bench.Message("Clear all data?"), f =>
+                    {
+                        buttons = string.Join("|", f.Controls.OfType<Button>().Select(b => b.Text));
+                        f.Controls.OfType<Button>().Single(b => b.DialogResult == DialogResult.No).PerformClick();
+                    });
+                    Bench.Click(AppHost.Field<BarLargeButtonItem>(form, "barLargeButtonItemClear"));
+                    no.Wait();
+                    Assert.Equal("Yes|No", buttons);
                 });
                 GlobalLanguage.Language = EnumLanguage.ZH;   // as in a new process: the start alone sets the language
                 Bench.InMainWindow(form =>
