@@ -79,6 +79,15 @@ namespace App.Tests
             Assert.NotNull(form);
         }
 
+        /// <summary>RunProgram on the main window with the server URL closed.</summary>
+        public static void InMainWindow(Action<UV_TransmittanceMeter.UI.FormMain> check)
+        {
+            string url = Environment.GetEnvironmentVariable("UVTM_SERVER_URL");
+            Environment.SetEnvironmentVariable("UVTM_SERVER_URL", ClosedServerUrl());
+            try { RunProgram(check); }
+            finally { Environment.SetEnvironmentVariable("UVTM_SERVER_URL", url); }
+        }
+
         /// <summary>A private field of a form (its designer's controls and view model).</summary>
         public static T Field<T>(object owner, string name) =>
             (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);

@@ -1,4 +1,3 @@
-using System;
 using System.Collections;
 using DevExpress.XtraBars;
 using DevExpress.XtraGrid;
@@ -17,30 +16,21 @@ namespace App.Tests
         [Fact]
         public void MainWindowStartsWithNewSampleAndNoDeviceMenuState()
         {
-            string url = Environment.GetEnvironmentVariable("UVTM_SERVER_URL");
-            Environment.SetEnvironmentVariable("UVTM_SERVER_URL", AppHost.ClosedServerUrl());
-            try
+            AppHost.InMainWindow(form =>
             {
-                AppHost.RunProgram<FormMain>(form =>
-                {
-                    Assert.Equal("紫外透过率仪", form.Text);
-                    var samples = (IList)AppHost.Field<GridControl>(form, "gridControlSample").DataSource;
-                    Assert.Equal(1, samples.Count);
-                    Assert.Equal(0, AppHost.Field<GridView>(form, "gridViewSample").FocusedRowHandle);
+                Assert.Equal("紫外透过率仪", form.Text);
+                var samples = (IList)AppHost.Field<GridControl>(form, "gridControlSample").DataSource;
+                Assert.Equal(1, samples.Count);
+                Assert.Equal(0, AppHost.Field<GridView>(form, "gridViewSample").FocusedRowHandle);
 
-                    Assert.Equal("设备未连接", AppHost.Field<BarStaticItem>(form, "barStaticItemConnectionStatus").Caption);
-                    var connect = AppHost.Field<BarLargeButtonItem>(form, "barLargeButtonItemConnect");
-                    Assert.True(connect.Enabled);
-                    Assert.Equal("连接设备", connect.Caption);
-                    foreach (var name in new[] { "barLargeButtonItemMeasure", "barLargeButtonItemCalibration", "barLargeButtonItemCreateSample",
-                                                 "barLargeButtonItemCalibrationSetting", "barLargeButtonItemGetDevcieData" })
-                        Assert.False(AppHost.Field<BarLargeButtonItem>(form, name).Enabled, name);
-                });
-            }
-            finally
-            {
-                Environment.SetEnvironmentVariable("UVTM_SERVER_URL", url);
-            }
+                Assert.Equal("设备未连接", AppHost.Field<BarStaticItem>(form, "barStaticItemConnectionStatus").Caption);
+                var connect = AppHost.Field<BarLargeButtonItem>(form, "barLargeButtonItemConnect");
+                Assert.True(connect.Enabled);
+                Assert.Equal("连接设备", connect.Caption);
+                foreach (var name in new[] { "barLargeButtonItemMeasure", "barLargeButtonItemCalibration", "barLargeButtonItemCreateSample",
+                                             "barLargeButtonItemCalibrationSetting", "barLargeButtonItemGetDevcieData" })
+                    Assert.False(AppHost.Field<BarLargeButtonItem>(form, name).Enabled, name);
+            });
         }
     }
 }

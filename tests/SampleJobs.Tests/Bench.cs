@@ -64,20 +64,6 @@ namespace SampleJobs.Tests
             }
         }
 
-        /// <summary>
-        /// AppHost.RunProgram with the server URL closed.
-        /// </summary>
-        public static void InMainWindow(Action<FormMain> check)
-        {
-            string url = Environment.GetEnvironmentVariable("UVTM_SERVER_URL");
-            Environment.SetEnvironmentVariable("UVTM_SERVER_URL", AppHost.ClosedServerUrl());
-            try
-            {
-                AppHost.RunProgram(check);
-            }
-            finally { Environment.SetEnvironmentVariable("UVTM_SERVER_URL", url); }
-        }
-
         /// <summary>Clicks a bar item as the user does (BarCheckItem toggles first).</summary>
         public static void Click(BarItem item) =>
             typeof(BarItem).GetMethod("PerformClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(item, null);

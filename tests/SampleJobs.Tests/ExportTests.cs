@@ -36,7 +36,7 @@ namespace SampleJobs.Tests
             string dir = Bench.TempDir();
             try
             {
-                Bench.InMainWindow(form =>
+                AppHost.InMainWindow(form =>
                 {
                     var vm = AppHost.Field<ViewModelMain>(form, "_viewModel");
                     Bench.Measure(vm, 2);

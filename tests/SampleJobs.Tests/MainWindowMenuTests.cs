@@ -22,7 +22,7 @@ namespace SampleJobs.Tests
         [Fact]
         public void Standard_menus_check_the_chosen_standard()
         {
-            Bench.InMainWindow(form =>
+            AppHost.InMainWindow(form =>
             {
                 var vm = AppHost.Field<ViewModelMain>(form, "_viewModel");
                 try
@@ -58,7 +58,7 @@ namespace SampleJobs.Tests
                 AppHost.Field<BarLargeButtonItem>(form, "barLargeButtonItemInputMeasureInfo").Caption, AppHost.Field<DockPanel>(form, "dockPanelSpectrumTrans").Text);
             try
             {
-                Bench.InMainWindow(form =>
+                AppHost.InMainWindow(form =>
                 {
                     var vm = AppHost.Field<ViewModelMain>(form, "_viewModel");
                     var item = AppHost.Field<BarCheckItem>(form, "barCheckItemWindowSpectrumTrans");
@@ -84,7 +84,7 @@ namespace SampleJobs.Tests
                     Assert.Equal("Yes|No", buttons);
                 });
                 GlobalLanguage.Language = EnumLanguage.ZH;   // as in a new process: the start alone sets the language
-                Bench.InMainWindow(form =>
+                AppHost.InMainWindow(form =>
                 {
                     Assert.Equal("UV Transmittance Meter|File|Enter Info|Spectral Transmittance-", Captions(form));
                     Assert.True(AppHost.Field<BarCheckItem>(form, "barCheckItemChangeLanEn").Checked);

@@ -46,7 +46,7 @@ namespace SampleJobs.Tests
             string dir = Bench.TempDir(), file = Path.Combine(dir, "p.project");
             try
             {
-                Bench.InMainWindow(form =>
+                AppHost.InMainWindow(form =>
                 {
                     var vm = AppHost.Field<ViewModelMain>(form, "_viewModel");
                     var createNew = AppHost.Field<BarLargeButtonItem>(form, "barLargeButtonItemCreateNew");
