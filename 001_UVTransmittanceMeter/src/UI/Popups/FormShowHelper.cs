@@ -28,9 +28,10 @@ namespace Popups
                 MaximizeBox = false, MinimizeBox = false, ShowInTaskbar = false, StartPosition = owner == null ? FormStartPosition.CenterScreen : FormStartPosition.CenterParent })
             using (var timer = new Timer { Interval = Math.Max(delay, 1) })
             {
-                var label = new Label { Text = content, AutoSize = true, MaximumSize = new Size(400, 0), Location = new Point(16, 20) };
+                var label = new Label { Text = content, MaximumSize = new Size(400, 0), Location = new Point(16, 20) };
                 form.Controls.Add(label);
                 Size textSize = label.GetPreferredSize(new Size(400, 0));
+                label.Size = textSize; // 换行后的大小（Mono 的 AutoSize 只留一行）
                 int width = Math.Max(textSize.Width + 32, buttons.Length * 86 + 24);
                 form.ClientSize = new Size(width, textSize.Height + 80);
                 for (int i = 0; i < buttons.Length; i++)
