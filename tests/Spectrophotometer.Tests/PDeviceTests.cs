@@ -4,7 +4,6 @@ using Spectrophotometer.SerialPorts;
 using Spectrophotometer.Structs;
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Text;
 using System.Threading.Tasks;
@@ -246,19 +245,18 @@ namespace Spectrophotometer.Tests
         [Fact]
         public async Task Firmware_upgrade_in_DFU_mode_reports_progress_and_the_link_answers_after()
         {
-            var file = Path.GetTempFileName();
-            File.WriteAllBytes(file, Enumerable.Range(0, 1500).Select(i => (byte)i).ToArray());
+            byte[] firmware = Enumerable.Range(0, 1500).Select(i => (byte)i).ToArray();
             var progress = new List<(long, long)>();
             ProgressBarEventHandler handler = (total, index) => progress.Add((total, index));
             DeviceEventHandler.ProgressBar += handler;
             try
             {
                 Assert.True((await device.SendDeviceDFU(true)).Success);
-                var upgrade = await device.SendUpgradeFirmware(File.ReadAllBytes(file), 0);
+                var upgrade = await device.SendUpgradeFirmware(firmware, 0);
                 Assert.True(upgrade.Success, upgrade.Message);
                 Assert.True((await device.SendDeviceDFU(false)).Success);
             }
-            finally { DeviceEventHandler.ProgressBar -= handler; File.Delete(file); }
+            finally { DeviceEventHandler.ProgressBar -= handler; }
             Assert.Equal(Enumerable.Range(0, 36).Select(i => (36L, (long)i)), progress);
             var info = await device.ReadDeviceInfo();
             Assert.True(info.Success, info.Message);
