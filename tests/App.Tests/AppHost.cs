@@ -91,5 +91,9 @@ namespace App.Tests
         /// <summary>A private field of a form (its designer's controls and view model).</summary>
         public static T Field<T>(object owner, string name) =>
             (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+
+        /// <summary>Clicks a bar item as the user does (BarCheckItem toggles first).</summary>
+        public static void Click(DevExpress.XtraBars.BarItem item) =>
+            typeof(DevExpress.XtraBars.BarItem).GetMethod("PerformClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(item, null);
     }
 }

@@ -134,8 +134,6 @@ namespace MeasureJobs.Tests
             return WhenShown<Form>(box => { shown = box.Controls.OfType<Label>().First().Text; box.DialogResult = button; }, box => box.Controls.OfType<Button>().Any());
         }
 
-        static void Click(BarItem item) => typeof(BarItem).GetMethod("PerformClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(item, null);
-
         static T Item<T>(FormMain form, string name) where T : BarItem => AppHost.Field<T>(form, name);
 
         /// <summary>
@@ -162,7 +160,7 @@ namespace MeasureJobs.Tests
                 check?.Invoke(dialog);
                 dialog.Close();
             });
-            Click(Item<BarItem>(form, "barLargeButtonItemConnect"));
+            AppHost.Click(Item<BarItem>(form, "barLargeButtonItemConnect"));
             if (failure == null)
             {
                 Answer(calibrate, out var prompt);
@@ -194,7 +192,7 @@ namespace MeasureJobs.Tests
                     Assert.True(Item<BarCheckItem>(form, "barCheckItemJIS_L_1925_2019").Enabled);
                     Assert.True(Item<BarItem>(form, "barLargeButtonItemMeasure").Enabled);
 
-                    Click(Item<BarItem>(form, "barLargeButtonItemConnect"));
+                    AppHost.Click(Item<BarItem>(form, "barLargeButtonItemConnect"));
                     Assert.Equal("设备未连接", Item<BarStaticItem>(form, "barStaticItemConnectionStatus").Caption);
                     Assert.False(Item<BarItem>(form, "barLargeButtonItemMeasure").Enabled);
 
@@ -225,7 +223,7 @@ namespace MeasureJobs.Tests
                         AppHost.Field<TimeSpanEdit>(dialog, "timeSpanEdit").EditValue = TimeSpan.FromHours(3);
                         AppHost.Field<SimpleButton>(dialog, "simpleButtonApply").PerformClick();
                     });
-                    Click(Item<BarItem>(form, "barLargeButtonItemCalibrationSetting"));
+                    AppHost.Click(Item<BarItem>(form, "barLargeButtonItemCalibrationSetting"));
                     Assert.Equal(3 * 3600, stored().CalibrationIntervalSecond);
 
                     stored().LastCalibrationTime = DateTimeOffset.Now.AddHours(-3);
@@ -250,10 +248,10 @@ namespace MeasureJobs.Tests
                 using (var standIn = new StandIn(curve))
                 {
                     Connect(form, standIn.Port);
-                    Click(Item<BarItem>(form, "barLargeButtonItemCreateSample"));
+                    AppHost.Click(Item<BarItem>(form, "barLargeButtonItemCreateSample"));
                     for (int i = 1; i <= times; i++)
                     {
-                        Click(Item<BarItem>(form, "barLargeButtonItemMeasure"));
+                        AppHost.Click(Item<BarItem>(form, "barLargeButtonItemMeasure"));
                         Pump(() => main.UiState.MeasureResultItems.Count == i);
                     }
                     main.Disconnect();
@@ -302,7 +300,7 @@ namespace MeasureJobs.Tests
                         grid.Rows[0].Cells[0].Value = grid.Rows[2].Cells[0].Value = true;
                         AppHost.Field<SimpleButton>(dialog, "simpleButtonCallOut").PerformClick();
                     });
-                    Click(Item<BarItem>(form, "barLargeButtonItemGetDevcieData"));
+                    AppHost.Click(Item<BarItem>(form, "barLargeButtonItemGetDevcieData"));
                     Assert.Contains("正在获取样品记录3/3", progress);
                     var added = main.UiState.SampleResultItems.Skip(before).ToList();
                     Assert.Equal(new[] { "Cotton shirt", "UV-cut umbrella" }, added.Select(s => s.Name.Trim()));
@@ -318,7 +316,7 @@ namespace MeasureJobs.Tests
                         readAgain = model.UiState.SampleResultItems.Value.Count;
                         dialog.Close();
                     });
-                    Click(Item<BarItem>(form, "barLargeButtonItemGetDevcieData"));
+                    AppHost.Click(Item<BarItem>(form, "barLargeButtonItemGetDevcieData"));
                     Assert.InRange(readAgain, 0, 2);
                 });
         }

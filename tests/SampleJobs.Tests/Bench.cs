@@ -1,12 +1,10 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using App.Tests;
-using DevExpress.XtraBars;
 using Spectrophotometer.Tests;
 using UV_TransmittanceMeter.Data.Repository;
 using UV_TransmittanceMeter.UI;
@@ -63,10 +61,6 @@ namespace SampleJobs.Tests
                 }
             }
         }
-
-        /// <summary>Clicks a bar item as the user does (BarCheckItem toggles first).</summary>
-        public static void Click(BarItem item) =>
-            typeof(BarItem).GetMethod("PerformClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(item, null);
 
         /// <summary>Answers the next modal window that matches (a message box by its text, or a form by type) from
         /// another thread: act runs on the window's thread. Start it before the click that opens the window.</summary>

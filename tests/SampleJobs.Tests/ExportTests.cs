@@ -45,7 +45,7 @@ namespace SampleJobs.Tests
                         string path = Path.Combine(dir, file);
                         var dialog = Bench.FileDialog(path);
                         var message = Bench.Dismiss("保存");
-                        Bench.Click(AppHost.Field<BarButtonItem>(form, item));
+                        AppHost.Click(AppHost.Field<BarButtonItem>(form, item));
                         dialog.Wait();
                         Bench.Pump(message);
                         Assert.Equal("保存成功", message.Result);
@@ -87,7 +87,7 @@ namespace SampleJobs.Tests
                         pages = f.Controls.OfType<ToolStrip>().Single().Items.OfType<ToolStripLabel>().Single().Text;
                         f.Close();
                     });
-                    Bench.Click(AppHost.Field<BarButtonItem>(form, "barButtonItemExportUPFReport"));
+                    AppHost.Click(AppHost.Field<BarButtonItem>(form, "barButtonItemExportUPFReport"));
                     preview.Wait();
                     Assert.Matches(@"^[1-9]\d* page\(s\)$", pages);
                 });

@@ -33,7 +33,7 @@ namespace SampleJobs.Tests
                             ("barCheckItem", () => vm.GetSampleResultSelect().Standard), ("barCheckItemDef", () => AppConfig.Instance.DefaultStandard.Value) })
                         {
                             string name = prefix + (standard == EnumStandard.CUSTOM ? "CustomStandard" : standard.ToString());
-                            Bench.Click(AppHost.Field<BarCheckItem>(form, name));
+                            AppHost.Click(AppHost.Field<BarCheckItem>(form, name));
                             Assert.Equal(standard, current());
                             var items = form.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
                                 .Where(f => f.FieldType == typeof(BarCheckItem) && f.Name.StartsWith(prefix) && (prefix == "barCheckItemDef") == f.Name.StartsWith("barCheckItemDef")
@@ -63,13 +63,13 @@ namespace SampleJobs.Tests
                     var vm = AppHost.Field<ViewModelMain>(form, "_viewModel");
                     var item = AppHost.Field<BarCheckItem>(form, "barCheckItemWindowSpectrumTrans");
                     var panel = AppHost.Field<DockPanel>(form, "dockPanelSpectrumTrans");
-                    Bench.Click(item);
+                    AppHost.Click(item);
                     Assert.Equal((DockVisibility.Hidden, false), (panel.Visibility, vm.UiState.IsShowWindowSpectrumTrans));
-                    Bench.Click(item);
+                    AppHost.Click(item);
                     Assert.Equal((DockVisibility.Visible, true), (panel.Visibility, vm.UiState.IsShowWindowSpectrumTrans));
 
                     Bench.Measure(vm);
-                    Bench.Click(AppHost.Field<BarCheckItem>(form, "barCheckItemChangeLanEn"));
+                    AppHost.Click(AppHost.Field<BarCheckItem>(form, "barCheckItemChangeLanEn"));
                     Assert.Equal("UV Transmittance Meter|File|Enter Info|Spectral Transmittance-样品0001", Captions(form));
                     Assert.False(AppHost.Field<BarCheckItem>(form, "barCheckItemChangeLanZh").Checked);
 
@@ -79,7 +79,7 @@ namespace SampleJobs.Tests
                         buttons = string.Join("|", f.Controls.OfType<Button>().Select(b => b.Text));
                         f.Controls.OfType<Button>().Single(b => b.DialogResult == DialogResult.No).PerformClick();
                     });
-                    Bench.Click(AppHost.Field<BarLargeButtonItem>(form, "barLargeButtonItemClear"));
+                    AppHost.Click(AppHost.Field<BarLargeButtonItem>(form, "barLargeButtonItemClear"));
                     no.Wait();
                     Assert.Equal("Yes|No", buttons);
                 });
@@ -88,7 +88,7 @@ namespace SampleJobs.Tests
                 {
                     Assert.Equal("UV Transmittance Meter|File|Enter Info|Spectral Transmittance-", Captions(form));
                     Assert.True(AppHost.Field<BarCheckItem>(form, "barCheckItemChangeLanEn").Checked);
-                    Bench.Click(AppHost.Field<BarCheckItem>(form, "barCheckItemChangeLanZh"));
+                    AppHost.Click(AppHost.Field<BarCheckItem>(form, "barCheckItemChangeLanZh"));
                     Assert.Equal("紫外透过率仪|文件|输入信息|光谱透过率-", Captions(form));
                 });
             }

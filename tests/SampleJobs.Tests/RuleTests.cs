@@ -58,7 +58,7 @@ namespace SampleJobs.Tests
                     });
 
                     var info = Info("甲");
-                    Bench.Click(createNew);
+                    AppHost.Click(createNew);
                     info.Wait();
                     Assert.Equal("甲", vm.UiState.MeasureInfo.OperatorPerson);
 
@@ -67,14 +67,14 @@ namespace SampleJobs.Tests
                     foreach (var item in new[] { createNew, AppHost.Field<BarLargeButtonItem>(form, "barLargeButtonItemOpenData") })
                     {
                         var cancel = Bench.Answer(Bench.Message("是否保存当前数据？"), f => f.Controls.OfType<Button>().Single(b => b.DialogResult == DialogResult.Cancel).PerformClick());
-                        Bench.Click(item);
+                        AppHost.Click(item);
                         cancel.Wait();
                         Assert.Equal(new[] { "样品0001", "样品0002" }, Names());
                     }
 
                     var no = Bench.Answer(Bench.Message("是否保存当前数据？"), f => f.Controls.OfType<Button>().Single(b => b.DialogResult == DialogResult.No).PerformClick());
                     info = Info("乙");
-                    Bench.Click(createNew);
+                    AppHost.Click(createNew);
                     Assert.True(no.Wait(5000) && info.Wait(5000));
                     Assert.Equal(("乙", true), (vm.UiState.MeasureInfo.OperatorPerson, vm.UiState.IsSaved));
                     Assert.Equal(new[] { "样品0001" }, Names());
@@ -85,7 +85,7 @@ namespace SampleJobs.Tests
                     var yes = Bench.Answer(Bench.Message("是否保存当前数据？"), f => f.Controls.OfType<Button>().Single(b => b.DialogResult == DialogResult.Yes).PerformClick());
                     var saved = Bench.Dismiss("保存成功");
                     info = Info("丙");
-                    Bench.Click(createNew);
+                    AppHost.Click(createNew);
                     Bench.Pump(info);
                     Assert.Equal("保存成功", saved.Result);
                     Assert.True(File.Exists(file));

@@ -40,7 +40,7 @@ namespace VerificationJobs.Tests
                     void Try(Action answer)
                     {
                         var task = Task.Run(answer);
-                        Jobs.ClickItem(item);
+                        AppHost.Click(item);
                         task.Wait();
                     }
                     void LogIn(string password) => Jobs.Answer<FormLogin>(f =>

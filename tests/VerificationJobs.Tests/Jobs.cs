@@ -68,9 +68,5 @@ namespace VerificationJobs.Tests
             try { return create(); }
             finally { SynchronizationContext.SetSynchronizationContext(context); }
         }
-
-        /// <summary>Raises a bar item's click as the menu does.</summary>
-        public static void ClickItem(object barItem) =>
-            barItem.GetType().GetMethod("PerformClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(barItem, null);
     }
 }

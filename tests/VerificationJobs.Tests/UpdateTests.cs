@@ -42,8 +42,8 @@ namespace VerificationJobs.Tests
                 {
                     Jobs.Answer<FormMain>(main => main.BeginInvoke(new System.Action(() =>
                     {
-                        Jobs.ClickItem(AppHost.Field<BarLargeButtonItem>(main, "barLargeButtonItemAbout"));
-                        Jobs.ClickItem(AppHost.Field<BarLargeButtonItem>(main, "barLargeButtonItemCheckNewVersion"));
+                        AppHost.Click(AppHost.Field<BarLargeButtonItem>(main, "barLargeButtonItemAbout"));
+                        AppHost.Click(AppHost.Field<BarLargeButtonItem>(main, "barLargeButtonItemCheckNewVersion"));
                         main.Close();
                     })));
                     Jobs.Answer<FormAbout>(f => { about = AppHost.Field<LabelControl>(f, "labelControlBuild").Text; f.Close(); });
@@ -107,7 +107,7 @@ namespace VerificationJobs.Tests
                     }
                     finally { update.Invoke(new System.Action(update.Close)); }
                 });
-                Jobs.ClickItem(AppHost.Field<BarLargeButtonItem>(main, "barLargeButtonItemCheckNewVersion"));
+                AppHost.Click(AppHost.Field<BarLargeButtonItem>(main, "barLargeButtonItemCheckNewVersion"));
                 task.Wait();
             });
             Assert.Equal(new[] { "请允许来自未知发布者的应用对你的设备进行更改", "安装包损坏，请重新下载！", "请允许来自未知发布者的应用对你的设备进行更改" }, messages);
