@@ -53,14 +53,17 @@ namespace VerificationJobs.Tests
     {
         readonly List<string> messages = new List<string>();
 
-        /// <summary>Runs an async void job of the app and waits until its loading state has been shown and closed.</summary>
-        void Run(Action job, ObservableField<(bool, string, bool, int)> loading)
+        /// <summary>
+        /// Runs an async void job of the app and waits until its loading state has been shown and closed and the view
+        /// model's _isHandler is clear again: some jobs close loading before they store their result.
+        /// </summary>
+        void Run(object viewModel, Action job, ObservableField<(bool, string, bool, int)> loading)
         {
             bool shown = false, closed = false;
             Action<(bool, string, bool, int)> watch = l => { if (l.Item1) shown = true; else if (shown) closed = true; };
             loading.OnChanged += watch;
             job();
-            Jobs.Wait(() => closed, "the job (" + shown + ", " + string.Join("; ", messages) + ")");
+            Jobs.Wait(() => closed && !AppHost.Field<bool>(viewModel, "_isHandler"), "the job (" + shown + ", " + string.Join("; ", messages) + ")");
             loading.OnChanged -= watch;
         }
 
@@ -114,8 +117,8 @@ namespace VerificationJobs.Tests
             foreach (Action<VerificationSample> target in new Action<VerificationSample>[] { create.AddTransmittanceVerificationSample, create.AddUpfVerificationSample })
             {
                 var sample = new ViewModelCreateVerificationSample(create.UiState.Standard) { MessageAction = Jobs.Record(messages, System.Windows.Forms.DialogResult.Yes) };
-                Run(sample.Calibration, sample.UiState.Loading);
-                Run(sample.Measure, sample.UiState.Loading);
+                Run(sample, sample.Calibration, sample.UiState.Loading);
+                Run(sample, sample.Measure, sample.UiState.Loading);
                 Assert.Equal("76.41%", sample.UiState.DataTable.Rows[0]["AvgTrans"]);
                 sample.ChangeName("片" + target.Method.Name);
                 sample.ChangeJudgmentCriteria(1.5);
@@ -159,8 +162,8 @@ namespace VerificationJobs.Tests
             var scheme = Scheme();
             var vm = new ViewModelInstrumentVerification { MessageAction = Jobs.Record(messages, System.Windows.Forms.DialogResult.Yes) };
             vm.LoadVerificationScheme(scheme);
-            Run(vm.Calibration, vm.UiState.Loading);
-            Run(() => vm.WavelengthMeasure(null), vm.UiState.Loading);
+            Run(vm, vm.Calibration, vm.UiState.Loading);
+            Run(vm, () => vm.WavelengthMeasure(null), vm.UiState.Loading);
             var wavelength = vm.UiState.WavelengthDataTable;
             Assert.Equal(new[] { "334.9", "360.9", "387.0" }, Column(wavelength, "MeasureWavePark"));
             Assert.Equal(new[] { "0.3", "0.3", "0.4" }, Column(wavelength, "DiffValue"));
@@ -172,9 +175,9 @@ namespace VerificationJobs.Tests
             Assert.Equal(new[] { "334.6", "360.6", "386.7" }, Column(vm.UiState.WavelengthDataTable, "MeasureWavePark"));
             Assert.Equal(new[] { "合格", "合格", "合格" }, Column(vm.UiState.WavelengthDataTable, "Result"));
 
-            Run(() => vm.TransmittanceMeasure(null), vm.UiState.Loading);
-            Run(() => vm.UpfMeasure(null), vm.UiState.Loading);
-            Run(() => vm.BaselineMeasure(null), vm.UiState.Loading);
+            Run(vm, () => vm.TransmittanceMeasure(null), vm.UiState.Loading);
+            Run(vm, () => vm.UpfMeasure(null), vm.UiState.Loading);
+            Run(vm, () => vm.BaselineMeasure(null), vm.UiState.Loading);
             Assert.Equal("合格", vm.UiState.TransmittanceDataTable.Rows[0]["Result"]);
             Assert.Equal("合格", vm.UiState.UpfDataTable.Rows[0]["Result"]);
             Assert.Equal(new[] { "76.41%", "不合格" }, new[] { vm.UiState.BaselineDataTable.Rows[0]["MeasureValue"], vm.UiState.BaselineDataTable.Rows[0]["Result"] });
@@ -201,11 +204,11 @@ namespace VerificationJobs.Tests
             var vm = new ViewModelInstrumentVerification { MessageAction = Jobs.Record(messages, System.Windows.Forms.DialogResult.Yes) };
             vm.LoadVerificationScheme(scheme);
             Assert.False(vm.CheckWavelengthAverageMeasureEnable());
-            Run(vm.Calibration, vm.UiState.Loading);
+            Run(vm, vm.Calibration, vm.UiState.Loading);
             Assert.True(vm.CheckWavelengthAverageMeasureEnable());
             var average = new ViewModelAverageMeasure { Standard = scheme.Standard, MessageAction = Jobs.Record(messages) };
-            Run(average.Measure, average.UiState.Loading);
-            Run(average.Measure, average.UiState.Loading);
+            Run(average, average.Measure, average.UiState.Loading);
+            Run(average, average.Measure, average.UiState.Loading);
             Assert.True(average.UiState.IsEnableDone);
             Assert.Equal(2, average.UiState.DataTableMultiple.Rows.Count);
             var result = average.GetAverageMeasureResult();
