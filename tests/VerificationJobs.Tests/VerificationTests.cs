@@ -195,7 +195,7 @@ namespace VerificationJobs.Tests
 
         /// <summary>
         /// 平均测量 (FormAverageMeasure's view model, two measurements) fills all four checks; FormReportInfo stores the
-        /// report header; XtraReportVerification carries header, device and every check's rows.
+        /// report header, which the next start reads back; XtraReportVerification carries header, device and every check's rows.
         /// </summary>
         [Fact]
         public void AverageMeasureReportInfoAndReport()
@@ -226,6 +226,9 @@ namespace VerificationJobs.Tests
                 AppHost.Field<TextEdit>(info, field).Text = text;
             Jobs.Click(AppHost.Field<SimpleButton>(info, "simpleButtonSure"));
             Assert.Equal(("检测中心", "验证报告", "李四"), (AppConfig.Instance.ReportInfo.Value.CorporateName, AppConfig.Instance.ReportInfo.Value.ReportTitle, AppConfig.Instance.ReportInfo.Value.Audit));
+            // the next start reads it back from the stored settings
+            var restarted = (AppConfig)Activator.CreateInstance(typeof(AppConfig), true);
+            Assert.Equal(("检测中心", "李四"), (restarted.ReportInfo.Value.CorporateName, restarted.ReportInfo.Value.Audit));
 
             var chart = new Bitmap(40, 30);
             var texts = new List<string>();

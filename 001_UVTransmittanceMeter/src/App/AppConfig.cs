@@ -49,6 +49,7 @@ namespace UV_TransmittanceMeter.App
             Build.Value = generalSettings.Build;
             Language.Value = generalSettings.Language;
             CustomStandardConfig.Value = generalSettings.CustomStandardConfig; 
+            ReportInfo.Value = generalSettings.ReportInfo;
             DefaultStandard.Value = generalSettings.DefaultStandard;
 
             // Every handler writes its field into one shared settings object and saves all of it,
