@@ -40,7 +40,8 @@ namespace MeasureJobs.Tests
 
         /// <summary>
         /// A sample's statistics: averages, sample SD (n − 1), RSD, and the UPF calc value mean − k3·SD/√n (GB/T
-        /// 18830 k3 = 3.18 for 4 tests) which is what gets rated; one test has no SD, so no calc value.
+        /// 18830 k3 = 3.18 for 4 tests) which is what gets rated, also for the custom standard whose K3 is GB/T's; one
+        /// test has no SD, so no calc value.
         /// </summary>
         [Fact]
         public void SampleStatisticsAverageSpreadAndCalcValue()
@@ -55,6 +56,11 @@ namespace MeasureJobs.Tests
             var item = UserCaseCreateStatisticalMeasureResultItem.Invoke(sample, AppConfig.Instance);
             Assert.Equal(new[] { "40.00", "2.00%", "5.00%", "4.50%", "1.00%", "22.22%", "0.00%", "36.82", "UPF36" },
                 new[] { item.AvgUPF, item.StdUPF, item.RstdUPF, item.AvgUVA, item.StdUVA, item.RstdUVA, item.StdUVB, item.UPFCalcValue, item.UPFEvaluation });
+
+            AppConfig.Instance.CustomStandardConfig.Value = new CustomStandardConfig();
+            sample.Standard = EnumStandard.CUSTOM;
+            item = UserCaseCreateStatisticalMeasureResultItem.Invoke(sample, AppConfig.Instance);
+            Assert.Equal(("36.82", "UPF36"), (item.UPFCalcValue, item.UPFEvaluation));
 
             sample.MeasureResults.RemoveRange(1, 3);
             item = UserCaseCreateStatisticalMeasureResultItem.Invoke(sample, AppConfig.Instance);

@@ -524,9 +524,15 @@ namespace UV_TransmittanceMeter.Tool
                         return upfList.Average() - k3 * std / Math.Sqrt(upfList.Count);
                     }
 
+                case EnumStandard.CUSTOM:
+                    {
+                        var k3Standard = AppConfig.Instance.CustomStandardConfig.Value.K3;
+                        return k3Standard == EnumStandard.CUSTOM ? double.NaN : CalcUPFValue(upfList, k3Standard);
+                    }
+
                 default:
-                    // CUSTOM and any unlisted standard give NaN, because K3 is looked up only
-                    // through the named standards here.
+                    // Any unlisted standard gives NaN, because K3 is looked up only through the
+                    // named standards here.
                     return double.NaN;
             }
         }
