@@ -14,17 +14,18 @@ namespace MeasureJobs.Tests
         /// <summary>
         /// Calculate per standard on 280–400 nm: a flat 5 % gives UPF 100/5 = 20 whatever the weights, UVA = UVB = 5,
         /// and (flat absorbance) a critical wavelength 90 % along the UV window; a step (2 % below 315 nm, 10 % from
-        /// 315) gives UVA 10 and UVB the mean over the standard's UVB window (315 counted in both). UPF 20 is rated
+        /// 315) gives UVA 10 and UVB the mean over the standard's UVB window (315 counted in both), and a UPF weighted
+        /// by the standard's tables nm by nm (GB/T and BS EN: with 0.279 at 318 nm and 1.01 at 400 nm). UPF 20 is rated
         /// on the standard's own scale.
         /// </summary>
         [Theory]
-        [InlineData(EnumStandard.GBT_18830_2009, 290, 389, "UPF20")]
-        [InlineData(EnumStandard.JIS_L_1925_2019, 280, 389, "UPF15")]
-        [InlineData(EnumStandard.BS_EN_13758_1_2002, 280, 389, "UPF20")]
-        [InlineData(EnumStandard.AS_NZS_4399_2017, 290, 389, "15")]
-        [InlineData(EnumStandard.AATCC_TM_183_2020, 280, 388, "NA")]
-        [InlineData(EnumStandard.ASTM_D6603_2012, 280, 388, "UPF0")]
-        public void CalculateFollowsTheStandard(EnumStandard standard, int uvbStart, double critical, string rating)
+        [InlineData(EnumStandard.GBT_18830_2009, 290, 389, 24.2369, "UPF20")]
+        [InlineData(EnumStandard.JIS_L_1925_2019, 280, 389, 24.8939, "UPF15")]
+        [InlineData(EnumStandard.BS_EN_13758_1_2002, 280, 389, 24.2369, "UPF20")]
+        [InlineData(EnumStandard.AS_NZS_4399_2017, 290, 389, 24.8871, "15")]
+        [InlineData(EnumStandard.AATCC_TM_183_2020, 280, 388, 24.9755, "NA")]
+        [InlineData(EnumStandard.ASTM_D6603_2012, 280, 388, 24.9755, "UPF0")]
+        public void CalculateFollowsTheStandard(EnumStandard standard, int uvbStart, double critical, double stepUpf, string rating)
         {
             var flat = new Calculate(280, 1, 121, Enumerable.Repeat(5f, 121).ToList(), standard).ToDictionary();
             Assert.Equal(20, flat["UPF"], 6);
@@ -35,6 +36,7 @@ namespace MeasureJobs.Tests
             int below = 315 - uvbStart;
             Assert.Equal(10, step["UVA"], 6);
             Assert.Equal((2.0 * below + 10) / (below + 1), step["UVB"], 6);
+            Assert.Equal(stepUpf, step["UPF"], 2);
             Assert.Equal(rating, Calculate.GetUPFEvaluation(20, 5, standard, new CustomStandardConfig()));
         }
 
