@@ -79,6 +79,7 @@ namespace SampleJobs.Tests
                         pdftotext.WaitForExit();
                         Assert.Contains(sample.Name, text);
                         Assert.Contains(sample.AvgUPF, text);
+                        Assert.Contains($"{vm.UiState.MeasureInfo.CreateTime:yyyy-MM-dd}", text);   // the test time, the info table's last cell
                     }
 
                     string pages = null;

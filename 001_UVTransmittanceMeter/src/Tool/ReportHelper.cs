@@ -149,6 +149,8 @@ namespace UV_TransmittanceMeter.Tool
                 PdfPCell cell = new PdfPCell(new Phrase(values[i], font)) { Border = PdfPCell.NO_BORDER };
                 table.AddCell(cell);
             }
+            table.DefaultCell.Border = PdfPCell.NO_BORDER;
+            table.CompleteRow();
             doc.Add(table);
         }
 
