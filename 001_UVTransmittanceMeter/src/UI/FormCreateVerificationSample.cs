@@ -62,6 +62,10 @@ namespace UV_TransmittanceMeter.UI
             // handle to exist.
             _viewModel.UiState.Loading.OnChanged += loading =>
             {
+                if (IsDisposed || !IsHandleCreated)
+                {
+                    return;
+                }
                 Invoke(new Action(() =>
                 {
                     if (loading.Item1)
