@@ -228,6 +228,7 @@ namespace UV_TransmittanceMeter.UI
             catch (Exception)
             {
                 FormShowHelper.ShowMessage(MultiLanguage.ToMultiLanguage("保存失败"));
+                return;
             }
 
             // DialogResult OK tells the caller the settings were saved.
