@@ -285,7 +285,10 @@ namespace UV_TransmittanceMeter.UI
                 // so it is rewound to 0 before the image is read back.
                 chartControl.ExportToImage(stream, DevExpress.Drawing.DXImageFormat.Bmp);
                 stream.Seek(0, SeekOrigin.Begin);
-                return Image.FromStream(stream);
+                using (var image = Image.FromStream(stream))
+                {
+                    return new Bitmap(image);
+                }
             }
         }
         #endregion
