@@ -67,8 +67,11 @@ namespace App.Tests
                 form.Invoke(new Action(() =>
                 {
                     // Mono's WinForms keeps one invoke target per app domain, made on the first UI thread: a later
-                    // program run in the same domain points it at its own window, or the app's awaits never resume.
-                    typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.Static | BindingFlags.NonPublic)?.SetValue(null, form);
+                    // program run in the same domain makes its own, or the app's awaits never resume. A hidden control
+                    // as Mono makes it, not the window, which may close before the program's last await.
+                    var marshal = new Control();
+                    _ = marshal.Handle;
+                    typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.Static | BindingFlags.NonPublic)?.SetValue(null, marshal);
                     try { check(form); }
                     catch (Exception e) { error = e; }
                     finally { form.Close(); }

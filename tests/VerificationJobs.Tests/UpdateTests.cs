@@ -40,14 +40,19 @@ namespace VerificationJobs.Tests
             {
                 new Thread(() =>
                 {
+                    // the menu is clicked from the main window's own loop, not from within this window's modal one
+                    Jobs.Wait(() => form.IsDisposed, "the start's update window closed");
                     Jobs.Answer<FormMain>(main => main.BeginInvoke(new System.Action(() =>
                     {
                         AppHost.Click(AppHost.Field<BarLargeButtonItem>(main, "barLargeButtonItemAbout"));
                         AppHost.Click(AppHost.Field<BarLargeButtonItem>(main, "barLargeButtonItemCheckNewVersion"));
-                        main.Close();
                     })));
                     Jobs.Answer<FormAbout>(f => { about = AppHost.Field<LabelControl>(f, "labelControlBuild").Text; f.Close(); });
-                    Jobs.Answer<FormUpdate>(f => { manual = AppHost.Field<LabelControl>(f, "labelControlVersion").Text; f.Close(); });
+                    var offered = Jobs.Answer<FormUpdate>(f => { manual = AppHost.Field<LabelControl>(f, "labelControlVersion").Text; f.Close(); });
+                    // closed from the program's own loop once the update window's modal loop has ended: a close within it
+                    // leaves Mono's program loop running
+                    Jobs.Wait(() => offered.IsDisposed, "the update window closed");
+                    Jobs.Answer<FormMain>(main => main.BeginInvoke(new System.Action(main.Close)));
                 }).Start();
                 Assert.Equal("1.0.12(build:10012)", AppHost.Field<LabelControl>(form, "labelControlVersion").Text);
                 Assert.Equal("1. 修正报告导出" + System.Environment.NewLine + "2. 仪器验证改进", AppHost.Field<MemoEdit>(form, "memoEditUpdateContent").Text);
@@ -60,7 +65,7 @@ namespace VerificationJobs.Tests
         }
 
         /// <summary>
-        /// 立即更新 in the window 帮助→检测新版本 opened (on its worker thread, the main window waiting): the package
+        /// 立即更新 in the window 帮助→检测新版本 opened (on the main window's thread after the awaited check): the package
         /// downloads with progress on the button into PackageUpgrade, passes the MD5 check against getFileEtag and goes to
         /// RunAppasAdmin, whose start fails on this non-program (the app's message, in that window, no exit); a corrupted
         /// package on the next try fails the check and is deleted with the message; the try after downloads it again.
@@ -73,9 +78,11 @@ namespace VerificationJobs.Tests
             var captions = new List<string>();
             string file = Path.Combine(RepositoryCache.PackageUpgradePath, "UpgradePackage_1.0.12.exe");
             byte[] package = File.ReadAllBytes(Path.Combine(web.Dir, "packages", (string)web.Seed["versions"][0]["package2"]));
+            Task task = null;
+            bool done = false;
             AppHost.RunProgram<FormMain>(main =>
             {
-                var task = Task.Run(() =>
+                task = Task.Run(() =>
                 {
                     SimpleButton button = null;
                     var update = Jobs.Answer<FormUpdate>(f =>
@@ -105,11 +112,20 @@ namespace VerificationJobs.Tests
                         Assert.Equal(package, File.ReadAllBytes(file));
                         Jobs.Wait(() => button.Enabled, "the button enabled again");
                     }
-                    finally { update.Invoke(new System.Action(update.Close)); }
+                    finally
+                    {
+                        update.Invoke(new System.Action(update.Close));
+                        Jobs.Wait(() => update.IsDisposed, "the update window closed");
+                        done = true;
+                        main.BeginInvoke(new System.Action(main.Close));
+                    }
                 });
+                // The click returns at its await, leaving this thread free for the update window: the main window stays
+                // open until the task is done with it.
+                main.FormClosing += (s, e) => e.Cancel = !done;
                 AppHost.Click(AppHost.Field<BarLargeButtonItem>(main, "barLargeButtonItemCheckNewVersion"));
-                task.Wait();
             });
+            task.Wait();
             Assert.Equal(new[] { "请允许来自未知发布者的应用对你的设备进行更改", "安装包损坏，请重新下载！", "请允许来自未知发布者的应用对你的设备进行更改" }, messages);
             Assert.Contains("正在下载(100)%", captions);
         }

@@ -165,22 +165,26 @@ namespace UV_TransmittanceMeter.UI {
                     return;
                 }
 
+                Action<bool> task = (bool isSuccess) => {
+                    if (isSuccess && dialog.ShowDialog() == DialogResult.OK) {
+                        _viewModel.OpenData(dialog.FileName);
+                    }
+                };
+
                 if (result == DialogResult.Yes) {
                     if (_viewModel.UiState.ProjectFileName == null) {
                         SaveFileDialog path = new SaveFileDialog { Title = MultiLanguage.ToMultiLanguage("保存"), Filter = "UV-TransmittanceMeter Project(*.project)|*.project" };
                         if (path.ShowDialog() == DialogResult.OK) {
-                            _viewModel.SaveData(path.FileName);
-                        } else {
-                            return;
+                            _viewModel.SaveData(path.FileName, task);
                         }
                     } else {
-                        // This save is called without a completion callback, so the open dialog
-                        // follows immediately rather than waiting on the save result.
-                        _viewModel.SaveData(_viewModel.UiState.ProjectFileName);
+                        // The open dialog follows only after the save reports success.
+                        _viewModel.SaveData(_viewModel.UiState.ProjectFileName, task);
                     }
+                    return;
                 }
 
-                // Reached after Yes or No; both lead to the open dialog.
+                // Reached after No; it leads straight to the open dialog.
                 if (dialog.ShowDialog() == DialogResult.OK) {
                     _viewModel.OpenData(dialog.FileName);
                 }
@@ -212,13 +216,16 @@ namespace UV_TransmittanceMeter.UI {
             FormShowHelper.ShowDialog(new FormAbout(), FormBorderStyle.FixedDialog);
         }
 
-        private void BarLargeButtonItemCheckNewVersion_ItemClick(object sender, ItemClickEventArgs e) {
-            // The update check runs on a worker thread, but Result blocks the UI thread until it
-            // finishes, and any form shown from there is created off the UI thread.
-            string result = Task.Run(() => {
+        private async void BarLargeButtonItemCheckNewVersion_ItemClick(object sender, ItemClickEventArgs e) {
+            // The update check runs on a worker thread and is awaited; the update form is shown
+            // afterwards on the UI thread.
+            bool hasUpdate = false;
+            Versions newVersions = null;
+            string result = await Task.Run(() => {
                 try {
                     if (_viewModel.CheckVersionUpdate(out Versions versions, false)) {
-                        FormShowHelper.ShowDialog(new FormUpdate(versions), FormBorderStyle.FixedDialog);
+                        newVersions = versions;
+                        hasUpdate = true;
                     }
 
                     // An empty string means success or no update; any other value is the error
@@ -227,7 +234,11 @@ namespace UV_TransmittanceMeter.UI {
                 } catch (Exception exception) {
                     return exception.Message;
                 }
-            }).Result;
+            });
+
+            if (hasUpdate) {
+                FormShowHelper.ShowDialog(new FormUpdate(newVersions), FormBorderStyle.FixedDialog);
+            }
 
             if (!string.IsNullOrEmpty(result)) {
                 FormShowHelper.ShowMessage("CheckVersionUpdate fail: " + result, "", new[] { DialogResult.OK }, 0, this);
