@@ -335,14 +335,13 @@ namespace UV_TransmittanceMeter.UI
             // Runs the update check as a task and blocks the caller on Result until it finishes.
             // Exceptions never escape the task; they come back as the returned message string, and
             // an empty string means there was no error, whether or not an update was found.
+            Versions release = null;
+            bool hasUpdate = false;
             string error = Task.Run(() =>
             {
                 try
                 {
-                    if (_viewModel.CheckVersionUpdate(out Versions release, true))
-                    {
-                        FormShowHelper.ShowDialog(new FormUpdate(release), FormBorderStyle.FixedDialog);
-                    }
+                    hasUpdate = _viewModel.CheckVersionUpdate(out release, true);
                     return string.Empty;
                 }
                 catch (Exception ex)
@@ -352,6 +351,11 @@ namespace UV_TransmittanceMeter.UI
                     return ex.Message;
                 }
             }).Result;
+
+            if (hasUpdate)
+            {
+                FormShowHelper.ShowDialog(new FormUpdate(release), FormBorderStyle.FixedDialog);
+            }
 
             // Empty means the check ran without throwing. The dialog is shown only on failure.
             if (!string.IsNullOrEmpty(error))
