@@ -236,8 +236,8 @@ namespace UV_TransmittanceMeter.UI
                 var spectrums = config.Samples[i].Spectrums;
 
                 // This runs before CreateVerificationScheme, so verificationScheme.Standard is
-                // still its initial value here; the standard picked in UiState is not used yet.
-                Calculate calculate = new Calculate(waveStart, waveInterval, waveCount, spectrums, verificationScheme.Standard);
+                // still its initial value here; the standard picked in UiState is used instead.
+                Calculate calculate = new Calculate(waveStart, waveInterval, waveCount, spectrums, UiState.Standard);
                 Dictionary<string, double> measureResult = calculate.ToDictionary();
 
                 // AvgTrans is shown as a percent with two decimals, e.g. 12.345 becomes "12.35%";
@@ -297,7 +297,7 @@ namespace UV_TransmittanceMeter.UI
 
                 // Same computation and formatting as the transmittance table, applied to the UPF
                 // samples.
-                Calculate calculate = new Calculate(waveStart, waveInterval, waveCount, spectrums, verificationScheme.Standard);
+                Calculate calculate = new Calculate(waveStart, waveInterval, waveCount, spectrums, UiState.Standard);
                 Dictionary<string, double> measureResult = calculate.ToDictionary();
 
                 dataSource.Rows.Add(i + 1, config.Samples[i].Name, string.Format("{0:0.00}%", measureResult["AvgTrans"]), measureResult["UPF"].ToString("F2"), config.Samples[i].JudgmentCriteria);
