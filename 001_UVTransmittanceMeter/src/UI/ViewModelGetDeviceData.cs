@@ -78,6 +78,9 @@ namespace UV_TransmittanceMeter.UI
             // Starting a new read discards every earlier sample, so row indexes from a previous
             // read no longer match the list.
             _sampleResults.Clear();
+            UiState.SampleResultItemFocalIndex.Value = -1;
+            UiState.SingleMeasureResultItems.Value = new List<SingleMeasureResultItem>();
+            UiState.SampleResultItems.Value = new List<SampleResultItem>();
             UiState.IsReading.Value = true;
             _cts = new CancellationTokenSource();
             CancellationToken token = _cts.Token;
