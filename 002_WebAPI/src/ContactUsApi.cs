@@ -76,7 +76,7 @@ namespace WebAPI
                     {"version",new JValue(version) },
                      {"platform_id", new JValue(platform_id) },
                      {"status", new JValue(status) },
-                    { "info", JObject.FromObject(info, JsonSerializer.Create(serializerSettings))}
+                    {"info", new JValue(infoJsonrpc) }
                 }.ToString();
 
             return HttpResultHelper.Post("feedback",postparam);
