@@ -45,8 +45,8 @@ namespace WebAPI
             // elsewhere in the process.
             SetServicePointManager();
             string result = string.Empty;
-            // The loop repeats only on a non-200 status that did not throw; every other path
-            // breaks after one attempt, and a persistent non-200 reply retries without limit.
+            // Every path breaks after one attempt; a non-2xx status that did not throw gives an
+            // empty result.
             while (true)
             {
                 try
@@ -72,9 +72,9 @@ namespace WebAPI
                     }
 
                     var response = (HttpWebResponse)myRequest.GetResponse();
-                    if (response.StatusCode != HttpStatusCode.OK)
+                    if ((int)response.StatusCode < 200 || (int)response.StatusCode >= 300)
                     {
-                        continue;
+                        break;
                     }
                     using (StreamReader sr = new StreamReader(response.GetResponseStream()))
                     {
@@ -425,9 +425,9 @@ namespace WebAPI
                     {
                         Directory.CreateDirectory(fi.DirectoryName);
                     }
-                    // Every existing file in the target folder is deleted before downloading, not
-                    // only the file being replaced.
-                    var files = Directory.GetFiles(fi.DirectoryName);
+                    // Only an existing file with the target name is deleted before downloading.
+                    var files = Directory.GetFiles(fi.DirectoryName)
+                        .Where(f => string.Equals(f, fi.FullName, StringComparison.OrdinalIgnoreCase));
                     foreach (var item in files)
                         File.Delete(item);
                     //绑定进度条的进退
