@@ -156,7 +156,7 @@ namespace Spectrophotometer.SerialPorts.PCmd.PColorSpecCmd
                         }
                         // Type 7 is the last type; after record 6 no further request is queued,
                         // which ends the exchange.
-                        if (buf[3] <= 0x06)
+                        if (buf[3] < 0x06)
                         {
                             InitPackages(0x07, (byte)(buf[3] + 1));
                         }
