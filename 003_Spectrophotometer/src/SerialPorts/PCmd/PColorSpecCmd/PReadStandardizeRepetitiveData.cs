@@ -19,6 +19,8 @@ namespace Spectrophotometer.SerialPorts.PCmd.PColorSpecCmd
         {
         }
 
+        private EnumRepetitiveType _repetitiveType;
+
         internal override int ReceiveLength => 55;
 
         internal override int SendLength => 55;
@@ -35,9 +37,8 @@ namespace Spectrophotometer.SerialPorts.PCmd.PColorSpecCmd
             var datas = new byte[48];
             System.Array.Copy(buf, 4, datas, 0, 48);
             ReceivedData.AddRange(datas.ToList());
-            // A package index of 0 maps to the first repetitive type and any other index to the
-            // second, so follow-up requests carry type 1.
-            var repType = (EnumRepetitiveType)(buf[3] == 0 ? 0 : 1);
+            // Follow-up requests carry the same repetitive type as the request that started the read.
+            var repType = _repetitiveType;
             var packageIndex = buf[3];
             var dataLen = Marshal.SizeOf(typeof(StructStandardizeRepetitiveData));
             //数据未结束,追加读取
@@ -60,6 +61,7 @@ namespace Spectrophotometer.SerialPorts.PCmd.PColorSpecCmd
             {
                 Result = default;
             }
+            _repetitiveType = repetitiveType;
             var data = new byte[SendLength];
             data[0] = 0xCA;
             data[1] = 0x32;
