@@ -162,7 +162,7 @@ namespace Spectrophotometer.SerialPorts.PCmd.PColorSpecCmd
                             Result.SCE_FData[buf[3] * 8 + i] = System.BitConverter.ToSingle(buf, 4 + i * 4);
                         }
                         // Type 7 ends the chain: after record 6 no further request is queued.
-                        if (buf[3] <= 0x06)
+                        if (buf[3] < 0x06)
                         {
                             InitPackages(0x07, (byte)(buf[3] + 1));
                         }
