@@ -163,7 +163,7 @@ namespace Spectrophotometer.SerialPorts.PCmd.PColorSpecCmd
                         }
                         // After record 6 of type 7 no further request is queued, which ends the
                         // measurement read.
-                        if (buf[3] <= 0x06)
+                        if (buf[3] < 0x06)
                         {
                             InitPackages(0x07, (byte)(buf[3] + 1));
                         }
