@@ -76,9 +76,9 @@ namespace Spectrophotometer.SerialPorts.PCmd.PDataCalibrationCmd
                 measureMode = buf[4] == 2 ? EnumMeasureMode.SCI_SCE : buf[4] == 0 ? EnumMeasureMode.SCE : EnumMeasureMode.SCI;
                 //          起始波长        波长点数        间隔                            中量               UV模式
                 Result = new MeasureResult() { wave_start = buf[5] * 10, wave_number = buf[6], wave_interval = buf[7], uv_mode = buf[8] == 0 ? EnumUVMode.UV : buf[8] == 1 ? EnumUVMode.UV400 : buf[8] == 2 ? EnumUVMode.UV420 : buf[8] == 3 ? EnumUVMode.UV460 : EnumUVMode.UV, caliber_size = (buf[9] & buf[10]) == 0xff ? 0 : (BitConverter.ToInt16(buf, 9) / 100) < 1 ? BitConverter.ToInt16(buf, 9) : (BitConverter.ToInt16(buf, 9) / 100), temperature = (buf[11] & buf[12] & buf[13] & buf[14]) == 0xff ? 0 : BitConverter.ToSingle(buf, 11), humidity = (buf[15] & buf[16] & buf[17] & buf[18]) == 0xff ? 0 : BitConverter.ToSingle(buf, 15) };
-                // For SCI_SCE the first request uses the SCI code, so the first spectrum that
+                // For SCI_SCE the first request uses the SCE code, so the first spectrum that
                 // arrives carries whatever mode byte the instrument echoes back.
-                InitPackages(measureMode == EnumMeasureMode.SCI_SCE ? (int)EnumMeasureMode.SCI : (int)measureMode, 0);
+                InitPackages(measureMode == EnumMeasureMode.SCI_SCE ? (int)EnumMeasureMode.SCE : (int)measureMode, 0);
             }
             else if (buf[2] == 0x06)
             {
@@ -103,9 +103,10 @@ namespace Spectrophotometer.SerialPorts.PCmd.PDataCalibrationCmd
                         data[index + i] = BitConverter.ToSingle(sps, i * 4);
                     }
                     Result.spectrums.Add(new Spectrum() { measure_mode = mode, spectral_data = data });
+                    ReceivedData.Clear();
                     // The SCI spectrum is requested only after the SCE spectrum has arrived in
-                    // SCI_SCE mode. ReceivedData is not cleared here, so that next decode still
-                    // reads from offset 0 of the accumulated buffer.
+                    // SCI_SCE mode. ReceivedData is cleared here, so that the next decode reads
+                    // only the frames of the following spectrum.
                     if (mode == EnumMeasureMode.SCE && measureMode == EnumMeasureMode.SCI_SCE)
                     {
                         InitPackages((int)EnumMeasureMode.SCI, 0);
