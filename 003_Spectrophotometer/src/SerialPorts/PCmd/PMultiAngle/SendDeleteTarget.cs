@@ -40,8 +40,8 @@ namespace Spectrophotometer.SerialPorts.PCmd.PMultiAngle
 
         internal override void Handle(byte[] buf)
         {
-            // Success follows byte 3 alone; byte 5 only picks the error code and message.
-            Success = buf[3] == 0;
+            // Byte 5 decides success and picks the error code and message.
+            Success = buf[5] == 0;
             if (buf[5]==0)
             {
                 ErrorCode = EnumErrorCode.None;
