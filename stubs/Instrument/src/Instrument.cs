@@ -151,7 +151,7 @@ namespace InstrumentStandIn
         float[] Measure() => Enumerable.Range(0, Fabrics.Count)
             .Select(i => (float)Math.Round(Fabrics.At(curve, Fabrics.Start + i - wavelengthOffset), 3)).ToArray();
 
-        /// <summary>A stored record as the device lays it out: test m at 1008·m, start wavelength at +2, floats from +4.</summary>
+        /// <summary>A stored record as the device lays it out: test m at 1040·m (its own 20 packets of 52 B), start wavelength at +2, floats from +4.</summary>
         byte[] RecordBytes(int index)
         {
             if (index < 0 || index >= records.Length) return new byte[0];
@@ -159,9 +159,9 @@ namespace InstrumentStandIn
             var data = new byte[1040 * tests.Length];
             for (int m = 0; m < tests.Length; m++)
             {
-                Put(data, 1008 * m, BitConverter.GetBytes((short)m));
-                Put(data, 1008 * m + 2, BitConverter.GetBytes((short)Fabrics.Start));
-                PutFloats(data, 1008 * m + 4, tests[m], 0, tests[m].Length);
+                Put(data, 1040 * m, BitConverter.GetBytes((short)m));
+                Put(data, 1040 * m + 2, BitConverter.GetBytes((short)Fabrics.Start));
+                PutFloats(data, 1040 * m + 4, tests[m], 0, tests[m].Length);
             }
             return data;
         }

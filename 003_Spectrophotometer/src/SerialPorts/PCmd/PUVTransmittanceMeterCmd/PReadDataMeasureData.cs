@@ -58,9 +58,9 @@ namespace Spectrophotometer.SerialPorts.PCmd.PUVTransmittanceMeterCmd
                     var readingArray = new List<UVTransmittanceMeterMeasureResult>();
                     for (int i = 0; i < measureCount; i++)
                     {
-                        // Each measurement takes 1008 bytes: 20 frames of 52 bytes, with the tail
+                        // Each measurement takes 1040 bytes: 20 frames of 52 bytes, with the tail
                         // unused.
-                        var receivedData = ReceivedData.Skip(0 + 1008 * i).Take(1008).ToArray();
+                        var receivedData = ReceivedData.Skip(0 + 1040 * i).Take(1040).ToArray();
                         // Offset 2 holds the first wavelength the device actually stored, and the
                         // floats start at offset 4.
                         var waveRealStart = BitConverter.ToInt16(receivedData, 2);
