@@ -133,7 +133,12 @@ namespace UV_TransmittanceMeter.UI
 
         private void GridViewSample_FocusedRowChanged(object sender, DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs e)
         {
-            _viewModel.ChangeSampleResultItemFocalIndex(e.FocusedRowHandle);
+            // A negative handle (no row focused, e.g. after a new read empties the list) is not
+            // passed on.
+            if (e.FocusedRowHandle >= 0)
+            {
+                _viewModel.ChangeSampleResultItemFocalIndex(e.FocusedRowHandle);
+            }
         }
 
         private void SimpleButtonCallOut_Click(object sender, EventArgs e)

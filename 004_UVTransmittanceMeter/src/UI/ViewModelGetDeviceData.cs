@@ -128,6 +128,9 @@ namespace UV_TransmittanceMeter.UI
         {
             // Records from an earlier read are dropped before a new one starts.
             _sampleResults.Clear();
+            UiState.SampleResultItems.Value = new List<SampleResultItem>();
+            UiState.SampleResultItemFocalIndex.Value = -1;
+            UiState.SingleMeasureResultItems.Value = new List<SingleMeasureResultItem>();
             UiState.IsReading.Value = true;
 
             _cts = new CancellationTokenSource();
