@@ -614,6 +614,11 @@ namespace UV_TransmittanceMeter.UI
             }
 
             // Removal uses the UI's measure index, which must be valid for the selected sample.
+            if (UiState.MeasureResultItemSelectIndex < 0)
+            {
+                return;
+            }
+
             select.MeasureResults.RemoveAt(UiState.MeasureResultItemSelectIndex);
 
             var selectIndex = UiState.MeasureResultItemSelectIndex;
