@@ -47,6 +47,10 @@ namespace UV_TransmittanceMeter.UI
             {
                 // The loading handler may fire off the UI thread, so the popup is shown or closed
                 // through Invoke; this blocks the caller until the UI thread runs it.
+                if (IsDisposed || !IsHandleCreated)
+                {
+                    return;
+                }
                 Invoke(new Action(() =>
                 {
                     if (loading.Item1)

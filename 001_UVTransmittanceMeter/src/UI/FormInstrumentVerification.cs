@@ -122,6 +122,10 @@ namespace UV_TransmittanceMeter.UI
                 // Loading changes may be raised off the UI thread, so the loading popup is shown
                 // or closed through Invoke on the form's thread. Invoke waits until the delegate
                 // has run on that thread.
+                if (IsDisposed || !IsHandleCreated)
+                {
+                    return;
+                }
                 this.Invoke(new Action(() =>
                 {
                     if (loading.IsLoading)
