@@ -49,9 +49,9 @@ namespace Spectrophotometer.SerialPorts.PCmd
         {
             if (packageIndex == 0)
             {
-                // Only the first request clears Result; ReceivedData is not cleared here, so a
-                // reused instance keeps appending bytes.
+                // Only the first request clears Result and the bytes received so far.
                 Result = default;
+                ReceivedData.Clear();
             }
             var result = new byte[SendLength];
             result[0] = 0xBB;

@@ -53,7 +53,11 @@ namespace Spectrophotometer.SerialPorts.PCmd.PColorMeterCmd
         /// </summary>
         internal override void InitPackages(int packageIndex = 0)
         {
-            if (packageIndex == 0) Result = default(StructBlackWhiteCalibrationData);
+            if (packageIndex == 0)
+            {
+                Result = default(StructBlackWhiteCalibrationData);
+                ReceivedData.Clear();
+            }
 
             var bytes = new byte[SendLength];
             bytes[0] = 0xca;

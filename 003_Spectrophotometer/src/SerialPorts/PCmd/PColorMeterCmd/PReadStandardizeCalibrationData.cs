@@ -49,7 +49,11 @@ namespace Spectrophotometer.SerialPorts.PCmd.PColorMeterCmd
 
         internal override void InitPackages(int packageIndex = 0)
         {
-            if (packageIndex == 0) Result = default(StructColorMeterCalibrationData);
+            if (packageIndex == 0)
+            {
+                Result = default(StructColorMeterCalibrationData);
+                ReceivedData.Clear();
+            }
 
             var bytes = new byte[SendLength];
             bytes[0] = 0xcc;

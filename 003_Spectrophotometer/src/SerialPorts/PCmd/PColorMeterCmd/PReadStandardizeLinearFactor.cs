@@ -54,7 +54,11 @@ namespace Spectrophotometer.SerialPorts.PCmd.PColorMeterCmd
         internal override void InitPackages(EnumMeasureMode measureMode, int packageIndex = 0)
         {
             // Only a fresh read from packet 0 clears the previous result.
-            if (packageIndex == 0) Result = default(StructColorMeterLinearFactor);
+            if (packageIndex == 0)
+            {
+                Result = default(StructColorMeterLinearFactor);
+                ReceivedData.Clear();
+            }
 
             var bytes = new byte[SendLength];
             bytes[0] = 0xcc;

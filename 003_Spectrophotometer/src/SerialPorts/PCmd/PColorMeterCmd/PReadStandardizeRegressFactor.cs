@@ -53,7 +53,11 @@ namespace Spectrophotometer.SerialPorts.PCmd.PColorMeterCmd
         internal override void InitPackages(EnumMeasureMode measureMode, int packageIndex = 0)
         {
             // Only a fresh read from packet 0 clears the previous result.
-            if (packageIndex == 0) Result = default(StructColorMeterRegressFactor);
+            if (packageIndex == 0)
+            {
+                Result = default(StructColorMeterRegressFactor);
+                ReceivedData.Clear();
+            }
 
             var bytes = new byte[SendLength];
             bytes[0] = 0xcc;

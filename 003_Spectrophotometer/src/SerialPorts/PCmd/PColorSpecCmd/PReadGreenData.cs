@@ -57,6 +57,7 @@ namespace Spectrophotometer.SerialPorts.PCmd.PColorSpecCmd
             {
                 // Index 0 starts a new read and resets Result.
                 Result = new StructGreen();
+                ReceivedData.Clear();
             }
 
             var buf = new byte[SendLength];

@@ -61,6 +61,7 @@ namespace Spectrophotometer.SerialPorts.PCmd.PColorSpecCmd
             if (packageIndex == 0)
             {
                 Result = default;
+                ReceivedData.Clear();
             }
             var data = new byte[SendLength];
             data[0] = 0xAA;

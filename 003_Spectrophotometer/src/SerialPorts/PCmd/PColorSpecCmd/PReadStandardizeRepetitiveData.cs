@@ -60,6 +60,7 @@ namespace Spectrophotometer.SerialPorts.PCmd.PColorSpecCmd
             if (packageIndex == 0)
             {
                 Result = default;
+                ReceivedData.Clear();
             }
             _repetitiveType = repetitiveType;
             var data = new byte[SendLength];

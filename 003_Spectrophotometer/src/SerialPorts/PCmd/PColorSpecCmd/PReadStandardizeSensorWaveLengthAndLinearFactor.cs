@@ -63,6 +63,7 @@ namespace Spectrophotometer.SerialPorts.PCmd.PColorSpecCmd
             {
                 Result_SensorWaveLength = default;
                 Result_LinearFactor = default;
+                ReceivedData.Clear();
             }
             var data = new byte[SendLength];
             data[0] = 0xAA;

@@ -72,6 +72,7 @@ namespace Spectrophotometer.SerialPorts.PCmd.PDataCalibrationCmd
             if (packageIndex == 0)
             {
                 Result = new StructRefCal();
+                ReceivedData.Clear();
             }
 
             byte[] buf = new byte[SendLength];

@@ -58,6 +58,7 @@ namespace Spectrophotometer.SerialPorts.PCmd.PGlossCmd
             {
                 // Index 0 starts a new read and resets Result.
                 Result = new T();
+                ReceivedData.Clear();
             }
 
             var buf = new byte[SendLength];

@@ -53,8 +53,9 @@ namespace Spectrophotometer.SerialPorts.PCmd.PHazeCmd
         {
             if (packageIndex == 0)
             {
-                // Result is reset on the first request, but ReceivedData is not cleared here.
+                // The first request resets Result and the bytes received so far.
                 Result = new StructHazeCoefficient();
+                ReceivedData.Clear();
             }
             var package = new byte[SendLength];
             package[0] = 0xAA;

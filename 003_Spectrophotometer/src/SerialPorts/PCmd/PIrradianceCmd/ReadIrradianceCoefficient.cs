@@ -70,6 +70,7 @@ namespace Spectrophotometer.SerialPorts.PCmd.PIrradianceCmd
             if (packageIndex == 0)
             {
                 Data = new StructIrradiance();
+                this.ReceivedData.Clear();
             }   
             byte[] command = new byte[SendLength];
             command[0] = 0x12;
