@@ -26,10 +26,10 @@ stop() {
 }
 trap stop EXIT
 
-# Instrument stand-in (issue 4): socat's pty pair with the app's end at $tty, and the instrument on the other.
+# Instrument stand-in: socat's pty pair with the app's end at $tty, and the instrument on the other.
 bash stubs/Instrument/start.sh "$tty" "$curve" >/dev/null && instrument=1
 
-# Web stand-in (issue 5) on a temp copy of its seed and packages (it writes uploads and its log beside the seed);
+# Web stand-in on a temp copy of its seed and packages (it writes uploads and its log beside the seed);
 # the app and WebAPI read the server URL from UVTM_SERVER_URL.
 web=$(mktemp -d)
 cp -r stubs/WebServer/seed.json stubs/WebServer/packages "$web"/
