@@ -129,7 +129,7 @@ namespace UV_TransmittanceMeter.UI
                 this.Invoke(new Action(() =>
                 {
                     if (loading.IsLoading)
-                        LoadingHelper.ShowLoading(this, "", loading.Text, loading.delay, loading.touping);
+                        LoadingHelper.ShowLoading(this, "", loading.Text, loading.delay, loading.locked);
                     else
                         LoadingHelper.CloseLoading();
                 }));

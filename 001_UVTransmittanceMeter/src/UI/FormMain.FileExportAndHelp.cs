@@ -39,7 +39,7 @@ namespace UV_TransmittanceMeter.UI {
 
             // Runs only after the save finishes; a failed save leaves the current data in place
             // instead of discarding unsaved work.
-            Action<bool> task = (bool isSuccess) => {
+            Action<bool> afterSave = (bool isSuccess) => {
                 if (!isSuccess) {
                     return;
                 }
@@ -53,10 +53,10 @@ namespace UV_TransmittanceMeter.UI {
                 if (_viewModel.UiState.ProjectFileName == null) {
                     SaveFileDialog path = new SaveFileDialog() { Filter = "UV-TransmittanceMeter Project(*.project)|*.project" };
                     if (path.ShowDialog() == DialogResult.OK) {
-                        _viewModel.SaveData(path.FileName, task);
+                        _viewModel.SaveData(path.FileName, afterSave);
                     }
                 } else {
-                    _viewModel.SaveData(_viewModel.UiState.ProjectFileName, task);
+                    _viewModel.SaveData(_viewModel.UiState.ProjectFileName, afterSave);
                 }
             }
 
@@ -165,7 +165,7 @@ namespace UV_TransmittanceMeter.UI {
                     return;
                 }
 
-                Action<bool> task = (bool isSuccess) => {
+                Action<bool> afterSave = (bool isSuccess) => {
                     if (isSuccess && dialog.ShowDialog() == DialogResult.OK) {
                         _viewModel.OpenData(dialog.FileName);
                     }
@@ -175,11 +175,11 @@ namespace UV_TransmittanceMeter.UI {
                     if (_viewModel.UiState.ProjectFileName == null) {
                         SaveFileDialog path = new SaveFileDialog { Title = MultiLanguage.ToMultiLanguage("保存"), Filter = "UV-TransmittanceMeter Project(*.project)|*.project" };
                         if (path.ShowDialog() == DialogResult.OK) {
-                            _viewModel.SaveData(path.FileName, task);
+                            _viewModel.SaveData(path.FileName, afterSave);
                         }
                     } else {
                         // The open dialog follows only after the save reports success.
-                        _viewModel.SaveData(_viewModel.UiState.ProjectFileName, task);
+                        _viewModel.SaveData(_viewModel.UiState.ProjectFileName, afterSave);
                     }
                     return;
                 }
@@ -349,7 +349,7 @@ namespace UV_TransmittanceMeter.UI {
             _viewModel.CreateNewData();
             // Called by the dialog with the entered info; if the dialog never invokes it, the
             // reset data keeps its default info.
-            Action<MeasureInfo> task = (MeasureInfo measureInfo) => {
+            Action<MeasureInfo> applyInfo = (MeasureInfo measureInfo) => {
                 _viewModel.ChangeMeasureInfo(measureInfo);
             };
 
@@ -358,7 +358,7 @@ namespace UV_TransmittanceMeter.UI {
                 CustomerInfo = _viewModel.UiState.MeasureInfo.CustomerInfo,
                 SampleRemark = _viewModel.UiState.MeasureInfo.SampleRemark,
                 DeviceCode = _viewModel.UiState.MeasureInfo.DeviceCode
-            }, task) {
+            }, applyInfo) {
                 StartPosition = FormStartPosition.CenterParent,
                 FormBorderStyle = FormBorderStyle.FixedDialog,
                 MaximizeBox = false

@@ -34,7 +34,7 @@ namespace UV_TransmittanceMeter.UI
             /// Tuple of (visible, message, input locked, timeout). The default here and the value
             /// CloseLoading writes both use a timeout of 20.
             /// </summary>
-            public readonly ObservableField<(bool IsLoading, string Text, bool touping, int delay)> Loading = new ObservableField<(bool IsLoading, string Text, bool touping, int delay)>((false, null, false, 20));
+            public readonly ObservableField<(bool IsLoading, string Text, bool locked, int delay)> Loading = new ObservableField<(bool IsLoading, string Text, bool locked, int delay)>((false, null, false, 20));
 
 
             private System.Collections.Generic.List<VerificationScheme> _verificationSchemes;
