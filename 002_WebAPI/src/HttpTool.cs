@@ -426,10 +426,7 @@ namespace WebAPI
                         Directory.CreateDirectory(fi.DirectoryName);
                     }
                     // Only an existing file with the target name is deleted before downloading.
-                    var files = Directory.GetFiles(fi.DirectoryName)
-                        .Where(f => string.Equals(f, fi.FullName, StringComparison.OrdinalIgnoreCase));
-                    foreach (var item in files)
-                        File.Delete(item);
+                    File.Delete(fi.FullName);
                     //绑定进度条的进退
                     if (downloadProgressChanged != null)
                         client.DownloadProgressChanged += downloadProgressChanged;
