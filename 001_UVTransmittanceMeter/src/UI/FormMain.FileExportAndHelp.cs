@@ -219,13 +219,11 @@ namespace UV_TransmittanceMeter.UI {
         private async void BarLargeButtonItemCheckNewVersion_ItemClick(object sender, ItemClickEventArgs e) {
             // The update check runs on a worker thread and is awaited; the update form is shown
             // afterwards on the UI thread.
-            bool hasUpdate = false;
             Versions newVersions = null;
             string result = await Task.Run(() => {
                 try {
                     if (_viewModel.CheckVersionUpdate(out Versions versions, false)) {
                         newVersions = versions;
-                        hasUpdate = true;
                     }
 
                     // An empty string means success or no update; any other value is the error
@@ -236,7 +234,7 @@ namespace UV_TransmittanceMeter.UI {
                 }
             });
 
-            if (hasUpdate) {
+            if (newVersions != null) {
                 FormShowHelper.ShowDialog(new FormUpdate(newVersions), FormBorderStyle.FixedDialog);
             }
 
