@@ -171,9 +171,9 @@ namespace MeasureJobs.Tests
         }
 
         /// <summary>
-        /// Connect: the dialog lists the stand-in's port and shows model, serial number and versions; the status bar
-        /// turns to connected and the UPF660's standards are offered; the button then disconnects. A port without
-        /// an instrument shows the failure. Another instrument, listed too, need not take the first row from it.
+        /// Connect: the dialog lists the stand-in's port and shows model, serial number and versions; the entered remark
+        /// stays; the status bar turns to connected and the UPF660's standards are offered; the button then disconnects.
+        /// A port without an instrument shows the failure. Another instrument, listed too, need not take the first row from it.
         /// </summary>
         [Fact]
         public void ConnectShowsDeviceAndSecondClickDisconnects()
@@ -182,11 +182,13 @@ namespace MeasureJobs.Tests
             using (new StandIn())
                 app.Run((form, main) =>
                 {
+                    main.ChangeMeasureInfo(new MeasureInfo { SampleRemark = "备注A" });
                     Connect(form, standIn.Port, dialog =>
                     {
                         Assert.Equal(new[] { standIn.Port, "UPF660", "SI-0001", "V1.0.0", "V1.0" },
                             new[] { "PortName", "Model", "SerialNumber", "SoftwareVersion", "HardwareVersion" }.Select(n => AppHost.Field<LabelControl>(dialog, "labelControl" + n).Text));
                     });
+                    Assert.Equal(("备注A", "备注A"), (main.UiState.MeasureInfo.SampleRemark, AppConfig.Instance.SampleRemark.Value));
                     Assert.Equal("设备已连接", Item<BarStaticItem>(form, "barStaticItemConnectionStatus").Caption);
                     Assert.Equal("SN：SI-0001", Item<BarStaticItem>(form, "barStaticItemSerialNumber").Caption);
                     Assert.True(Item<BarCheckItem>(form, "barCheckItemJIS_L_1925_2019").Enabled);

@@ -252,10 +252,10 @@ namespace UV_TransmittanceMeter.UI
                 else if (propertyName == nameof(MainUiState.DeviceConnected) && UiState.DeviceConnected)
                 {
                     // On connect, MeasureInfo is rebuilt with the device code of the connected
-                    // instrument. SampleRemark is not copied, so it becomes empty and that empty
-                    // value is then written back to the config by the branch above.
+                    // instrument, and the branch above writes it back to the config.
                     UiState.MeasureInfo = new MeasureInfo
                     {
+                        SampleRemark = UiState.MeasureInfo.SampleRemark,
                         CreateTime = UiState.MeasureInfo.CreateTime,
                         CustomerInfo = UiState.MeasureInfo.CustomerInfo,
                         OperatorPerson = UiState.MeasureInfo.OperatorPerson,
