@@ -22,7 +22,8 @@ namespace SampleJobs.Tests
 
         /// <summary>
         /// Rename and delete of a sample and of a test row, 文件→保存 / 另存为 (*.project, protobuf), 打开 in a fresh main view
-        /// model (same samples, standards, tests and results), then 清除数据 and 新建.
+        /// model (same samples, standards, tests, results and test IDs), then 清除数据 and 新建. After a sample is deleted,
+        /// and with nothing selected, delete and rename act on what is left or do nothing.
         /// </summary>
         [Fact]
         public void Rename_delete_save_open_clear_and_new()
@@ -56,11 +57,16 @@ namespace SampleJobs.Tests
             Assert.Equal(vm.UiState.MeasureInfo.CreateTime.ToString("s"), opened.UiState.MeasureInfo.CreateTime.ToString("s"));
             opened.ChangeSampleResultItemSelectIndex(0);
             Assert.Equal(Tests(vm), Tests(opened));
+            Assert.Equal(vm.GetSampleResultSelect().MeasureResults.Select(m => m.ID), opened.GetSampleResultSelect().MeasureResults.Select(m => m.ID));
 
             opened.RemoveSelectSampleResultItem();
             Assert.Equal(new[] { "样品0002" }, opened.UiState.SampleResultItems.Select(s => s.Name));
+            opened.RemoveSelectMeasureResultItem();   // the removed sample had its second test selected
+            Assert.Empty(opened.UiState.MeasureResultItems);
+            opened.RenameSelectMeasureResultItem("无");
             opened.ClearAllSampleResult();
             Assert.Empty(opened.UiState.SampleResultItems);
+            opened.RenameSelectSampleResultItem("无");
             Assert.False(opened.UiState.IsSaved);
             opened.CreateNewData();
             Assert.Single(opened.UiState.SampleResultItems);

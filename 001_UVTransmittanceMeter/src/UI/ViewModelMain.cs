@@ -781,9 +781,7 @@ namespace UV_TransmittanceMeter.UI
         /// 重命名当前选中的样品测量结果
         public void RenameSelectSampleResultItem(string name)
         {
-            // This reads SampleResultItemSelect before the null check below, so a rename with
-            // nothing selected throws here.
-            if (name == UiState.SampleResultItemSelect.Name)
+            if (name == UiState.SampleResultItemSelect?.Name)
             {
                 return;
             }
@@ -833,8 +831,7 @@ namespace UV_TransmittanceMeter.UI
         /// 重命名当前选中的单次测量结果
         public void RenameSelectMeasureResultItem(string name)
         {
-            // As with samples, this dereferences the selected measurement before any null check.
-            if (name == UiState.MeasureResultItemSelect.TestName)
+            if (UiState.MeasureResultItemSelect == null || name == UiState.MeasureResultItemSelect.TestName)
             {
                 return;
             }
@@ -938,12 +935,12 @@ namespace UV_TransmittanceMeter.UI
             }
 
             // The list is rebuilt from scratch. Assigning a new list raises a change; the old
-            // index is then put back, since the items are new objects.
+            // index is then put back, since the items are new objects, at most at the new last item.
             var index = UiState.MeasureResultItemSelectIndex;
             UiState.MeasureResultItems = sampleResult.MeasureResults
                 .Select((result, i) => UserCaseCreateSingleMeasureResultItem.Invoke(result, i + 1, sampleResult.Name))
                 .ToList();
-            UiState.MeasureResultItemSelectIndex = index;
+            UiState.MeasureResultItemSelectIndex = Math.Min(index, sampleResult.MeasureResults.Count - 1);
         }
 
         /// 刷新样品测量结果

@@ -576,7 +576,7 @@ namespace UV_TransmittanceMeter.UI
         public void RenameSelectSampleResultItem(string name)
         {
             // The new name is compared with the displayed item, so an unchanged name does nothing.
-            if (name == UiState.SampleResultItemSelect.Name)
+            if (name == UiState.SampleResultItemSelect?.Name)
             {
                 return;
             }
@@ -641,7 +641,7 @@ namespace UV_TransmittanceMeter.UI
         /// <param name="name"></param>
         public void RenameSelectMeasureResultItem(string name)
         {
-            if (name == UiState.MeasureResultItemSelect.TestName)
+            if (UiState.MeasureResultItemSelect == null || name == UiState.MeasureResultItemSelect.TestName)
             {
                 return;
             }
@@ -736,12 +736,12 @@ namespace UV_TransmittanceMeter.UI
                 return;
             }
 
-            // The selection index is saved and written back after the list is replaced. The
-            // display numbers start at 1.
+            // The selection index is saved and written back after the list is replaced, at most
+            // at the new last item. The display numbers start at 1.
             var selectIndex = UiState.MeasureResultItemSelectIndex;
             UiState.MeasureResultItems = sampleResult.MeasureResults.Select((result, i) =>
                 UserCaseCreateSingleMeasureResultItem.Invoke(result, i + 1, sampleResult.Name)).ToList();
-            UiState.MeasureResultItemSelectIndex = selectIndex;
+            UiState.MeasureResultItemSelectIndex = Math.Min(selectIndex, sampleResult.MeasureResults.Count - 1);
         }
 
         /// <summary>

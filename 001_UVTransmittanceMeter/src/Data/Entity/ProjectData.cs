@@ -54,6 +54,7 @@ namespace UV_TransmittanceMeter.Data.Entity
                 Standard = sampleResult.Standard,
                 MeasureDatas = sampleResult.MeasureResults.Select(measureResult => new MeasureData
                 {
+                    ID = measureResult.ID,
                     TestName = measureResult.TestName,
                     CreateTime = TimeFormat.ToStrTime(measureResult.CreateTime),
                     WaveStart = measureResult.WaveStart,

@@ -8,8 +8,7 @@ using UV_TransmittanceMeter.Tool;
 namespace UV_TransmittanceMeter.Data.Entity
 {
     /// <summary>
-    /// Of its own members only the inherited spectrum fields go into ProjectData; ID and CalcResult
-    /// are not copied there.
+    /// Of its own members CalcResult is not copied into ProjectData.
     /// </summary>
     [ProtoContract]
     public class MeasureResult: UVTransmittanceMeterMeasureResult

@@ -79,8 +79,8 @@ namespace UV_TransmittanceMeter.Data.Entity
 
         public ProjectData() { }
         /// <summary>
-        /// Builds the file form of a project; the ID properties of samples and measures are not
-        /// filled here, so they are saved empty.
+        /// Builds the file form of a project; the ID property of samples is not filled here, so it
+        /// is saved empty.
         /// </summary>
         public ProjectData(MeasureInfo measureInfo, List<SampleResult> sampleResults)
         {
@@ -96,6 +96,7 @@ namespace UV_TransmittanceMeter.Data.Entity
                 Standard = sampleResult.Standard,
                 MeasureDatas = sampleResult.MeasureResults.Select(measureResult => new MeasureData()
                 {
+                    ID = measureResult.ID,
                     TestName = measureResult.TestName,
                     CreateTime = TimeFormat.ToStrTime(measureResult.CreateTime),
                     WaveStart = measureResult.WaveStart,
