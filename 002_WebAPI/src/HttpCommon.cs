@@ -136,8 +136,8 @@ namespace WebAPI
                 webClient.Headers.Add("ContentLength", postdata.Length.ToString(CultureInfo.InvariantCulture));
                 byte[] responseData = webClient.UploadData(url, "POST", postdata);
 
-                // The response is decoded as GB2312 whatever encoding was chosen for the request.
-                strResult = Encoding.GetEncoding("GB2312").GetString(responseData);
+                // The response is decoded with the client's encoding, UTF-8 unless one is given.
+                strResult = webClient.Encoding.GetString(responseData);
             }
             catch (Exception ex)
             {

@@ -180,9 +180,7 @@ namespace WebAPI
                 }
                 else if (e.Error == null)
                 {
-                    // Async replies are decoded with the system default code page, not UTF-8 or
-                    // GB2312 as the sync paths use.
-                    var returnJson = JObject.Parse(Encoding.Default.GetString(e.Result));
+                    var returnJson = JObject.Parse(Encoding.UTF8.GetString(e.Result));
                     var resultMsg = HttpResultHelper.ResultHandle(returnJson);
                     //插入数据成功但编码失败
                     if (resultMsg == "6002")
@@ -220,7 +218,7 @@ namespace WebAPI
                 }
                 else if (e.Error == null)
                 {
-                    var resultMsg = HttpResultHelper.ResultHandle(JObject.Parse(Encoding.Default.GetString(e.Result)));
+                    var resultMsg = HttpResultHelper.ResultHandle(JObject.Parse(Encoding.UTF8.GetString(e.Result)));
                     action?.Invoke(resultMsg);
                 }
                 else
@@ -262,7 +260,7 @@ namespace WebAPI
                 }
                 else if (e.Error == null)
                 {
-                    var resultMsg = HttpResultHelper.ResultHandle(JObject.Parse(Encoding.Default.GetString(e.Result)));
+                    var resultMsg = HttpResultHelper.ResultHandle(JObject.Parse(Encoding.UTF8.GetString(e.Result)));
                     action?.Invoke(resultMsg);
                 }
                 else
@@ -300,7 +298,7 @@ namespace WebAPI
                 }
                 else if (e.Error == null)
                 {
-                    var resultMsg = HttpResultHelper.ResultHandle(JObject.Parse(Encoding.Default.GetString(e.Result)));
+                    var resultMsg = HttpResultHelper.ResultHandle(JObject.Parse(Encoding.UTF8.GetString(e.Result)));
                     action?.Invoke(resultMsg);
                 }
                 else
