@@ -250,7 +250,11 @@ namespace Spectrophotometer.SerialPorts
             stopwatch_WaitForResponse.Restart();
             do
             {
-                var resp = cmd.Check(receiveDatas);
+                bool resp;
+                lock (olock)
+                {
+                    resp = cmd.Check(receiveDatas);
+                }
                 if (resp)
                 {
                     return CropBytes(cmd);
